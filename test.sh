@@ -9,11 +9,10 @@ runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.cons
 total=0; failed=0; errors=0
 for dll in tests/*/bin/Release/net48/*.Tests.dll; do
   out=$(xvfb-run -a mono "$runner" "$dll" -noshadow 2>&1); echo "$out"
-  line=$(echo "$out" | grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+' | tail -1)
+  line=$(echo "$out" | grep -E 'Total: [0-9]+' | tail -1)
   [ -z "$line" ] && { errors=$((errors+1)); continue; }
-  total=$((total + $(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')))
-  errors=$((errors + $(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')))
-  failed=$((failed + $(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')))
+  count() { echo "$line" | grep -oE "$1: [0-9]+" | grep -oE '[0-9]+' || echo 0; }
+  total=$((total + $(count Total))); errors=$((errors + $(count Errors))); failed=$((failed + $(count Failed)))
 done
 echo "$((total - failed)) passed, $((failed + errors)) failed"
 [ "$failed" -eq 0 ] && [ "$errors" -eq 0 ]
