@@ -3,8 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using OncoBoxBrust.BusinessLogic.Common;
 using OncoBoxBrust.BusinessLogic.Common.DTO;
-using OncoBoxBrust.BusinessLogic.Constants;
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 
 namespace OncoBoxBrust.BusinessLogic
 {

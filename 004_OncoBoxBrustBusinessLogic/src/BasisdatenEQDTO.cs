@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 
 namespace OncoBoxBrust.BusinessLogic
 {

@@ -1,4 +1,4 @@
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;

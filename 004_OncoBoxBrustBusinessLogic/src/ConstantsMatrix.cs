@@ -1,5 +1,5 @@
 using OncoBoxBrust.Entities;
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 
 namespace OncoBoxBrust.BusinessLogic
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 
 namespace OncoBoxBrust.BusinessLogic
 {

@@ -6,7 +6,6 @@ namespace OncoBoxBrust.BusinessLogic
     using DevExpress.XtraEditors;
     using MyResources.GesamtbetrachtungXMLForm;
     using OncoBoxBrust.Entities;
-    using OncoBoxBrust.Entities.DSPatientBrustTableAdapters;
 
     /// <summary>
     /// Constants for dcoumentation.

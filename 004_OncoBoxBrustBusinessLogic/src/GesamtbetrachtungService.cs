@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using DevExpress.XtraEditors;
 using MyResources.GesamtbetrachtungXMLForm;
-using OncoBoxBrust.Entities.DSPatientBrustTableAdapters;
 using FallRow = OncoBoxBrust.Entities.DSPatientBrust.FallRow;
 
 namespace OncoBoxBrust.BusinessLogic

@@ -1,4 +1,4 @@
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 
 namespace OncoBoxBrust.BusinessLogic
 {

@@ -1,8 +1,6 @@
 using OncoBoxBrust.Entities;
-using OncoBoxBrust.Entities.DSPatientBrustTableAdapters;
 using System.Collections.Generic;
 using System.Linq;
-using static OncoBoxBrust.Entities.Basisdaten.BasisdatenRow;
 using static OncoBoxBrust.Entities.DSPatientBrust;
 
 namespace OncoBoxBrust.BusinessLogic

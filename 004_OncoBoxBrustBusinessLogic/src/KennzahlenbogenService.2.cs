@@ -76,8 +76,8 @@ namespace OncoBoxBrust.BusinessLogic
                 // nicht in Zähler
 
                 // "Except" does not work for Reference Types (that is, if PatientIDFallnummerModel were a Class)
-                List<PatientIDFallnummerModel> aExceptionList = aNennerList.ExceptCustom(aZaehlerList, aOuterKeySelector: a => a.Fallnummer,
-                   aInnerKeySelector: b => b.Fallnummer, null).ToList();
+                List<PatientIDFallnummerModel> aExceptionList = aNennerList.ExceptCustom(aZaehlerList, selectKeyA: a => a.Fallnummer,
+                   selectKeyB: b => b.Fallnummer, null).ToList();
 
                 // The difference is keyed on Fallnummer only. A denominator case is dropped
                 // whenever any numerator entry has the same Fallnummer, whatever its other fields

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using OncoBoxBrust.BusinessLogic.Common.DTO;
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 
 namespace OncoBoxBrust.BusinessLogic
 {

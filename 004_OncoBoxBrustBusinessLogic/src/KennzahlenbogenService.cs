@@ -1,10 +1,3 @@
-using OncoBoxBrust.BusinessLogic.Exporter;
-using OncoBoxBrust.BusinessLogic.Helper;
-using OncoBoxBrust.BusinessLogic.Helper.KennzahlbogenFull;
-using OncoBoxBrust.Entities.ADT;
-using OncoBoxBrust.Entities.Baseline;
-using OncoBoxBrust.Entities.DataTransferObjects;
-using OncoBoxBrust.Entities.Kennzahlenbogen;
 using System;
 using System.Data;
 using System.Linq;

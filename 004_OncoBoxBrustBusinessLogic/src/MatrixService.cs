@@ -1,7 +1,7 @@
 using MyResources.KaplanMeierForm;
 using OncoBoxBrust.BusinessLogic.Common;
 using OncoBoxBrust.BusinessLogic.Common.DTO;
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

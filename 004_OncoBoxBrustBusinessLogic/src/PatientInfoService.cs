@@ -1,5 +1,5 @@
 using MyResources.PatientInfoForm;
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 
 namespace OncoBoxBrust.BusinessLogic
@@ -257,5 +259,91 @@ namespace OncoBoxBrust.BusinessLogic
 
         public static OperatorDlg<decimal> LowerOrEqualComparison =
             delegate (decimal value1, decimal value2) { return value1 <= value2; };
+    }
+
+    /// <summary>
+    /// Shared rules for values read from the XML: a missing date is DateTime.MinValue, dates are
+    /// written as dd.MM.yyyy, percentages are German text such as "75,00%".
+    /// </summary>
+    public static class Utils
+    {
+        private static readonly CultureInfo German = CultureInfo.GetCultureInfo(Constants.DE_DE_Culture);
+
+        /// <summary>True for null, DBNull, blank text and DateTime.MinValue.</summary>
+        public static bool isValueEmpty(object value)
+        {
+            return value == null || value is DBNull || (value is DateTime date && IsDateMinValue(date)) || string.IsNullOrWhiteSpace(value.ToString());
+        }
+
+        public static bool IsDateMinValue(DateTime date)
+        {
+            return date == DateTime.MinValue;
+        }
+
+        /// <summary>A missing element, an empty text or a text that is not dd.MM.yyyy gives DateTime.MinValue.</summary>
+        public static DateTime FormatDateFromXML(XElement element)
+        {
+            DateTime.TryParseExact(element?.Value.Trim(), ConstantsExcel.DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date);
+            return date;
+        }
+
+        public static string FormatDateForXMLExport(DateTime date)
+        {
+            return FormatDateEvenIfItIsMinValue(date);
+        }
+
+        /// <summary>dd.MM.yyyy; a missing date (MinValue) gives an empty text.</summary>
+        public static string FormatDateEvenIfItIsMinValue(DateTime date)
+        {
+            return IsDateMinValue(date) ? string.Empty : date.ToString(ConstantsExcel.DateFormat, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>TNM codes are stored upper-cased; gives back the usual spelling, e.g. TIS(PAGET) → Tis(Paget), T1MIC → T1mic, NX stays.</summary>
+        public static string FormatTNMForDisplayingOnInterface(string tnm)
+        {
+            if (isValueEmpty(tnm) || tnm.EndsWith("X"))
+                return tnm;
+            return tnm.Substring(0, 1) + tnm.Substring(1).ToLower().Replace("(dcis)", "(DCIS)").Replace("(paget)", "(Paget)");
+        }
+
+        public static bool IsFirstDateSmallerThanSecondDate(DateTime first, DateTime second)
+        {
+            return first < second;
+        }
+
+        /// <summary>Empty passes; otherwise a listed code, where "C50." stands for every C50.x code.</summary>
+        public static bool IsGoodTumordiagnoseICD10TypeWhenValueIsNotEmpty(string icd10)
+        {
+            return isValueEmpty(icd10) || ValueLists.TumordiagnoseICD10.Any(code => code.EndsWith(".") ? icd10.StartsWith(code) : icd10 == code);
+        }
+
+        /// <summary>Both years included, e.g. 2020 to 2022 gives 2020, 2021, 2022.</summary>
+        public static List<int> GetYearList(int fromYear, int toYear)
+        {
+            return Enumerable.Range(fromYear, Math.Max(0, toYear - fromYear + 1)).ToList();
+        }
+
+        /// <summary>Zähler as a share of Nenner, e.g. (8, 6) gives "75,00%"; Nenner 0 gives textIfNennerZero.</summary>
+        public static string ComputeProzentWithProzentZeichen(int nenner, int zaehler, string textIfNennerZero = ConstantsKB.NichtDefiniert)
+        {
+            return nenner == 0 ? textIfNennerZero : ((decimal)zaehler * 100 / nenner).ToString("0.00", German) + "%";
+        }
+
+        /// <summary>"75,00%" gives 75.00 and "12" gives 12; text that is no number ("n.d.", "-", "") gives 0.</summary>
+        public static decimal ConvertGermanStringWithDecimalPointToDecimal(string value)
+        {
+            decimal.TryParse(value?.Replace("%", string.Empty), NumberStyles.Number, German, out decimal result);
+            return result;
+        }
+
+        public static bool IsDECulture()
+        {
+            return Thread.CurrentThread.CurrentCulture.Name == Constants.DE_DE_Culture;
+        }
+
+        public static bool IsENCulture()
+        {
+            return Thread.CurrentThread.CurrentCulture.Name == Constants.EN_GB_Culture;
+        }
     }
 }

@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using OncoBoxBrust.BusinessLogic;
 using OncoBoxBrust.BusinessLogic.XML;
-using OncoBoxBrust.Entities.DSPatientBrustTableAdapters;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using OncoBoxBrust.Entities.DSPatientBrust;
+using static OncoBoxBrust.Entities.DSPatientBrust;
 using OncoBoxBrust.BusinessLogic.Common.DTO;
 
 namespace OncoBoxBrust.BusinessLogic.Common
