@@ -38,7 +38,7 @@ namespace OncoBoxBrustCom
             LCommandLineData.KennzahlenJahr = OncoBoxBrust.BusinessLogic.RTUtils.CInt32Err(year);
             LCommandLineData.XMLFilePath = xmlString;
             LCommandLineData.CallbackPointer = theCallbackPointer;
-            LCommandLineData.ParameterSource = OncoBoxBrust.BusinessLogic.EnumUtils.ToDescription(OncoBoxBrust.BusinessLogic.Constants.CommandLineParameterSource.COMInterface);
+            LCommandLineData.ParameterSource = OncoBoxBrust.BusinessLogic.EnumUtils.ToDescription(OncoBoxBrust.BusinessLogic.Constants.CommandLineParameterSource.AsCOMObject);
 
             // The data is stored in a static field, so a later call overwrites it for whatever
             // reads it next.

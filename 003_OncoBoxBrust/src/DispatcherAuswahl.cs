@@ -229,13 +229,13 @@ namespace OncoBoxBrust
                 cld.RegNr = RTUtils.CStrErr(args[0]);
                 cld.KennzahlenJahr = RTUtils.CInt32Err(args[1]);
                 cld.XMLFilePath = RTUtils.CStrErr(args[2]);
-                // Both forms set the source to Console, so CallbackHelper never calls back for a
+                // Both forms set the source to FromCommandLine, so CallbackHelper never calls back for a
                 // command-line start.
-                cld.ParameterSource = Constants.CommandLineParameterSource.Console.ToDescription();
+                cld.ParameterSource = Constants.CommandLineParameterSource.FromCommandLine.ToDescription();
             }
             else if (args.Length >= 6)
             {
-                cld.ParameterSource = Constants.CommandLineParameterSource.Console.ToDescription();
+                cld.ParameterSource = Constants.CommandLineParameterSource.FromCommandLine.ToDescription();
 
                 // Keys are matched as substrings, so "-reg" and "--year" both work, and the value
                 // is the argument after the key. Only indices 0 to 4 are scanned, so i + 1 stays

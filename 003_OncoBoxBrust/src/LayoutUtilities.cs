@@ -179,7 +179,7 @@ namespace OncoBoxBrust
                 // Datenqualitaet. Rows of the share-of-numerator type gray out only Nenner and
                 // Prozent. Any other type keeps its colours. Types are compared as description
                 // strings.
-                if (model.KennzahlType == ConstantsKB.KennzahlType.abs_Anzahl.ToDescription() )
+                if (model.KennzahlType == ConstantsKB.KennzahlType.NotComputed.ToDescription() )
                 {
                     if (e.RowHandle == indexOfModel)
                     {
@@ -192,7 +192,7 @@ namespace OncoBoxBrust
                         }
                     }
                 }
-                else if (model.KennzahlType == ConstantsKB.KennzahlType.prozent_Anteil_vom_Zaehler.ToDescription() )
+                else if (model.KennzahlType == ConstantsKB.KennzahlType.OnlyAnzahl.ToDescription() )
                 {
                     if (e.RowHandle == indexOfModel)
                     {
@@ -496,8 +496,8 @@ namespace OncoBoxBrust
                 };
 
                 // The send-IDs entry is offered only when the application was started with the
-                // COM_OnkoBox command-line source.
-                if (ApplicationDataDTO.CommandLineData != null && ApplicationDataDTO.CommandLineData.ParameterSource == Constants.CommandLineParameterSource.COM_OnkoBox.ToDescription())
+                // COM entry (AsCOMObject).
+                if (ApplicationDataDTO.CommandLineData != null && ApplicationDataDTO.CommandLineData.ParameterSource == Constants.CommandLineParameterSource.AsCOMObject.ToDescription())
                 {
                     string columnName = (e.HitInfo.Column == null) ? "N/A" : e.HitInfo.Column.FieldName;
                     string patientIDName = PropertyUtils.GetPropertyName<PatientIDFallnummerModel>(m => m.PatientID);

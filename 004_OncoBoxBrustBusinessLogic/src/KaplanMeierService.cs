@@ -190,7 +190,7 @@ namespace OncoBoxBrust.BusinessLogic
           resList.Add(f);
         else if (CommonService.IsONV(f) || CommonService.IsONN(f))
         {
-          if (f.praeM == "M1" || f.pM == "M1" || f.PSRLokalNachAllenOPs == "R1" || f.PSRLokalNachAllenOPs == "R1")
+          if (f.praeM == "M1" || f.pM == "M1" || f.PSRLokalNachAllenOPs == "R1" || f.PSRLokalNachAllenOPs == "R2")
           {
             resList.Add(f);
           }

@@ -28,9 +28,9 @@ namespace OncoBoxBrust.Forms
             LayoutUtilities.SetGridViewPropertiesForInformationDarstellung(gridViewGesamtTabelle);
 
             // Only errors whose type equals the description of
-            // FehlerMitGesamtbetrachtungAusschliessen are listed, ordered by case number.
+            // FirstValidation_Error are listed, ordered by case number.
             gridControlAusgeschlosseneFaelle.DataSource = ApplicationDataDTO.DSPatients.VerifizierungErrors
-                                                            .Where(f => f.ErrorType == Constants.ErrorType.FehlerMitGesamtbetrachtungAusschliessen.ToDescription())
+                                                            .Where(f => f.ErrorType == Constants.ErrorType.FirstValidation_Error.ToDescription())
                                                             .OrderBy(r => r.FallNummer);
             LayoutUtilities.SetGridViewPropertiesWithOddRowColorWithScrollbar(gridViewAusgeschlosseneFaelle);
 

@@ -32,7 +32,7 @@ namespace OncoBoxBrust.Forms
             ApplicationDataDTO.KennzahlenbogenFilteredDTO.KennzahlenbogenDataSource.ForEach(f =>
             {
                 // Rows whose category matches neither description appear in neither grid.
-                if (f.KennzahlCategory == ConstantsKB.KennzahlCategory.kbOfficial.ToDescription())
+                if (f.KennzahlCategory == ConstantsKB.KennzahlCategory.NichtBeschranktAufPrimaerfaelle.ToDescription())
                     upperGridDS.Add(f);
             });
 
@@ -44,7 +44,7 @@ namespace OncoBoxBrust.Forms
             var bottomGridDS = new BindingList<KennzahlenbogenModel>();
             ApplicationDataDTO.KennzahlenbogenFilteredDTO.KennzahlenbogenDataSource.ForEach(f =>
             {
-                if (f.KennzahlCategory == ConstantsKB.KennzahlCategory.kbNotOfficialFromXMLOncoBox.ToDescription())
+                if (f.KennzahlCategory == ConstantsKB.KennzahlCategory.BeschranktAufPrimaerfaelle.ToDescription())
                     bottomGridDS.Add(f);
             });
             gridControlKBNotOfficialFromOncoBoxBrust.DataSource = bottomGridDS;

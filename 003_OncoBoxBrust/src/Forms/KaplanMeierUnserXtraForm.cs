@@ -306,7 +306,7 @@ namespace OncoBoxBrust.Forms
         /// </summary>
         private void AddCustomLabelsToXaxis(XYDiagram diagram, Dictionary<int, int> unterRisikoDictFilter1, Dictionary<int, int> unterRisikoDictFilter2)
         {
-            diagram.AxisX.CustomLabels.Add(new CustomAxisLabel($"        {OncoBoxBrust.MyResources.KaplanMeierForm.KaplanMeierResource.label_Jahre}{Environment.NewLine}{Environment.NewLine}{OncoBoxBrust.MyResources.KaplanMeierForm.KaplanMeierResource.label_UnterRisiko}{Environment.NewLine}" +
+            diagram.AxisX.CustomLabels.Add(new CustomAxisLabel($"        {MyResources.KaplanMeierForm.KaplanMeierResource.label_Jahre}{Environment.NewLine}{Environment.NewLine}{MyResources.KaplanMeierForm.KaplanMeierResource.label_UnterRisiko}{Environment.NewLine}" +
                 $"   Filter I: {unterRisikoDictFilter1[0]}{Environment.NewLine}" +
                 $"   Filter II: {unterRisikoDictFilter2[0]}"
                 ));
@@ -377,8 +377,8 @@ namespace OncoBoxBrust.Forms
                     // row's Text value and DFS or OAS, selects the patients. It is "N/A" when no
                     // column was hit.
                     var fieldName = info.Column == null ? "N/A" : info.Column.FieldName;
-                    // A click on the JahrErstdiagnose field does not open the list.
-                    if (fieldName != PropertyUtils.GetPropertyName<MatrixModel>(m => m.JahrErstdiagnose))
+                    // A click on the row caption (Text) does not open the list.
+                    if (fieldName != PropertyUtils.GetPropertyName<KMRausgefallenModel>(m => m.Text))
                     {
                         FormUtilities.OpenWaitFormAndSetWaitCursor(this);
                         PatientNamesDTO pNamesDTO = kmServ.GetPatientNamesDTO(rowCellValue, fieldName, DFSorOAS);
