@@ -177,7 +177,7 @@ namespace OncoBoxBrust.BusinessLogic
 
     /// <summary>
     /// A case is "postoperatively not tumour-free" if IsNO holds, whatever its staging. For IsONV
-    /// or IsONN it also counts if it has M1 before or after surgery, or an R1 local resection
+    /// or IsONN it also counts if it has M1 before or after surgery, or an R1 or R2 local resection
     /// status after all operations. A case matching none of the three predicates is never added.
     /// </summary>
     private List<DSPatientBrust.FallRow> GetPatPostoperativNichtTumorfrei(List<DSPatientBrust.FallRow> faelleList)
