@@ -177,7 +177,7 @@ namespace OncoBoxBrust.BusinessLogic
 
     /// <summary>
     /// A case is "postoperatively not tumour-free" if IsNO holds, whatever its staging. For IsONV
-    /// or IsONN it also counts if it has M1 before or after surgery, or an R1 local resection
+    /// or IsONN it also counts if it has M1 before or after surgery, or an R1 or R2 local resection
     /// status after all operations. A case matching none of the three predicates is never added.
     /// </summary>
     private List<DSPatientBrust.FallRow> GetPatPostoperativNichtTumorfrei(List<DSPatientBrust.FallRow> faelleList)
@@ -190,7 +190,7 @@ namespace OncoBoxBrust.BusinessLogic
           resList.Add(f);
         else if (CommonService.IsONV(f) || CommonService.IsONN(f))
         {
-          if (f.praeM == "M1" || f.pM == "M1" || f.PSRLokalNachAllenOPs == "R1" || f.PSRLokalNachAllenOPs == "R1")
+          if (f.praeM == "M1" || f.pM == "M1" || f.PSRLokalNachAllenOPs == "R1" || f.PSRLokalNachAllenOPs == "R2")
           {
             resList.Add(f);
           }
