@@ -36,15 +36,26 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         private Font _font;
+        private Color _backColor, _foreColor;
+        private Image _image;
+        private ContentAlignment _imageAlign;
 
-        public Color BackColor { get; set; }
-        public Color ForeColor { get; set; }
+        /// <summary>Raised when a value a control shows (colours, font, image) changes.</summary>
+        public event System.EventHandler Changed;
+
+        public Color BackColor { get { return _backColor; } set { _backColor = value; OnChanged(); } }
+        public Color ForeColor { get { return _foreColor; } set { _foreColor = value; OnChanged(); } }
         public Color BorderColor { get; set; }
-        public Font Font { get { return _font ?? Control.DefaultFont; } set { _font = value; Options.UseFont = value != null; } }
-        public Image Image { get; set; }
-        public ContentAlignment ImageAlign { get; set; }
+        public Font Font { get { return _font ?? Control.DefaultFont; } set { _font = value; Options.UseFont = value != null; OnChanged(); } }
+        public Image Image { get { return _image; } set { _image = value; OnChanged(); } }
+        public ContentAlignment ImageAlign { get { return _imageAlign; } set { _imageAlign = value; OnChanged(); } }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
+
+        private void OnChanged()
+        {
+            Changed?.Invoke(this, System.EventArgs.Empty);
+        }
 
         public Font GetFont()
         {

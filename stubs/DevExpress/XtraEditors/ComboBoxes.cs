@@ -1,0 +1,111 @@
+// Stand-in for DevExpress (not to be had here): the combo box editors on a WinForms ComboBox and a read-only TextBox with a check list drop-down.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public class ComboBoxProperties : EditProperties
+    {
+        private TextEditStyles _textEditStyle;
+
+        internal ComboBoxProperties(ComboBoxEdit owner)
+        {
+            Owner = owner;
+            Items = new ComboBoxItemCollection(owner);
+        }
+
+        public ComboBoxItemCollection Items { get; }
+        public List<EditorButton> Buttons { get; } = new List<EditorButton>();
+
+        public TextEditStyles TextEditStyle
+        {
+            get { return _textEditStyle; }
+            set
+            {
+                _textEditStyle = value;
+                ((ComboBox)Owner).DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            }
+        }
+    }
+
+    /// <summary>SelectedIndexChanged fires on every change of the selection, by the user or by code.</summary>
+    public class ComboBoxEdit : ComboBox
+    {
+        private bool _quiet;
+
+        public ComboBoxEdit()
+        {
+            Properties = new ComboBoxProperties(this);
+        }
+
+        public ComboBoxProperties Properties { get; }
+        public object StyleController { get; set; }
+
+        internal void Quietly(Action action)
+        {
+            _quiet = true;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                _quiet = false;
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!_quiet)
+                base.OnSelectedIndexChanged(e);
+        }
+    }
+
+    public class CheckedComboBoxProperties : EditProperties
+    {
+        internal CheckedComboBoxProperties(CheckedComboBoxEdit owner)
+        {
+            Owner = owner;
+            Items = new CheckedListBoxItemCollection(owner);
+        }
+
+        public CheckedListBoxItemCollection Items { get; }
+    }
+
+    /// <summary>Shows the checked values; a click opens a drop-down in which the user checks and unchecks items.</summary>
+    public class CheckedComboBoxEdit : TextBox
+    {
+        public CheckedComboBoxEdit()
+        {
+            ReadOnly = true;
+            Cursor = Cursors.Hand;
+            Properties = new CheckedComboBoxProperties(this);
+        }
+
+        public CheckedComboBoxProperties Properties { get; }
+        public object StyleController { get; set; }
+
+        internal void ShowChecked()
+        {
+            Text = string.Join(", ", Properties.Items.Where(i => i.CheckState == CheckState.Checked));
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            var menu = new ContextMenuStrip();
+            foreach (CheckedListBoxItem item in Properties.Items)
+            {
+                var entry = new ToolStripMenuItem(item.ToString()) { CheckOnClick = true, Checked = item.CheckState == CheckState.Checked, Enabled = item.Enabled };
+                entry.CheckedChanged += (s, a) => { item.CheckState = entry.Checked ? CheckState.Checked : CheckState.Unchecked; ShowChecked(); };
+                menu.Items.Add(entry);
+            }
+            menu.Closing += (s, a) => a.Cancel = a.CloseReason == ToolStripDropDownCloseReason.ItemClicked;
+            menu.Closed += (s, a) => BeginInvoke((Action)menu.Dispose);
+            menu.Show(this, 0, Height);
+        }
+    }
+}
