@@ -42,7 +42,6 @@ namespace DevExpress.XtraEditors
         }
 
         public ComboBoxProperties Properties { get; }
-        public object StyleController { get; set; }
 
         internal void Quietly(Action action)
         {
@@ -86,7 +85,6 @@ namespace DevExpress.XtraEditors
         }
 
         public CheckedComboBoxProperties Properties { get; }
-        public object StyleController { get; set; }
 
         internal void ShowChecked()
         {

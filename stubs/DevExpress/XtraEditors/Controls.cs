@@ -42,10 +42,6 @@ namespace DevExpress.XtraEditors.Controls
             _owner = owner;
         }
 
-        public int Count => _owner.Items.Count;
-
-        public object this[int index] => _owner.Items[index];
-
         public void BeginUpdate()
         {
             _owner.BeginUpdate();
@@ -107,10 +103,6 @@ namespace DevExpress.XtraEditors.Controls
         {
             _owner = owner;
         }
-
-        public int Count => _items.Count;
-
-        public CheckedListBoxItem this[int index] => _items[index];
 
         public void Add(object value, CheckState checkState, bool enabled)
         {

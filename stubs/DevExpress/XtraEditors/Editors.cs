@@ -85,7 +85,6 @@ namespace DevExpress.XtraEditors
         }
 
         public SpinEditProperties Properties { get; }
-        public object StyleController { get; set; }
 
         /// <summary>Takes any number (a boxed int too); values outside MinValue..MaxValue are clamped.</summary>
         public object EditValue
@@ -113,7 +112,6 @@ namespace DevExpress.XtraEditors
         }
 
         public DateEditProperties Properties { get; }
-        public object StyleController { get; set; }
 
         /// <summary>Any date can be set from code; MinValue/MaxValue bound what the user picks.</summary>
         public DateTime DateTime
@@ -140,19 +138,14 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CheckEditProperties : EditProperties
-    {
-        public string Caption { get { return Owner.Text; } set { Owner.Text = value; } }
-    }
-
     public class CheckEdit : CheckBox
     {
         public CheckEdit()
         {
-            Properties = new CheckEditProperties { Owner = this };
+            Properties = new EditProperties { Owner = this };
         }
 
-        public CheckEditProperties Properties { get; }
+        public EditProperties Properties { get; }
         public object StyleController { get; set; }
     }
 
