@@ -101,8 +101,9 @@ namespace DevExpress.XtraTabbedMdi
 
         private void MaximiseChild(object sender, EventArgs e)
         {
-            if (_mdiParent.ActiveMdiChild != null)
-                _mdiParent.ActiveMdiChild.WindowState = FormWindowState.Maximized;
+            Form child = _mdiParent.ActiveMdiChild;
+            if (child != null)
+                _mdiParent.BeginInvoke((Action)(() => child.WindowState = FormWindowState.Maximized));
         }
     }
 }
