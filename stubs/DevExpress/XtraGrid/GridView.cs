@@ -388,6 +388,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
         public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
         public List<GridColumnSortInfo> SortInfo { get; } = new List<GridColumnSortInfo>();
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public ScrollStyleFlags ScrollStyle { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
         public int ColumnPanelRowHeight { get; set; } = -1;
@@ -640,6 +641,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             int row = e.RowIndex;
             AppearanceObject appearance = GridPaint.Merge(Appearance.Row,
                 OptionsView.EnableAppearanceOddRow && row % 2 == 1 ? Appearance.OddRow : null, column.AppearanceCell);
+            appearance.BackColor = appearance.BackColor.IsEmpty ? Color.White : appearance.BackColor;
+            appearance.ForeColor = appearance.ForeColor.IsEmpty ? Color.Black : appearance.ForeColor;
             RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(row, column, appearance));
             Point focused = Surface.CurrentCellAddress;
             if (focused.X == e.ColumnIndex && focused.Y == row)
