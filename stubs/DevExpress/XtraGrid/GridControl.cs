@@ -138,6 +138,12 @@ namespace DevExpress.XtraGrid
             View?.PaintBands(e.Graphics);
         }
 
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            View?.FitColumns();
+        }
+
         protected override void OnClick(System.EventArgs e)
         {
             base.OnClick(e);

@@ -403,7 +403,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
-        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+        // The stand-in never groups rows, so there are no group rows to draw.
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow { add { } remove { } }
         public event PopupMenuShowingEventHandler PopupMenuShowing;
 
         private IList Rows
@@ -599,31 +600,53 @@ namespace DevExpress.XtraGrid.Views.Grid
                 GridColumn column = (GridColumn)dc.Tag;
                 dc.MinimumWidth = Math.Max(2, column.MinWidth);
                 dc.Width = Math.Max(column.Width, dc.MinimumWidth);
-                dc.FillWeight = Math.Max(1, column.Width);
                 dc.Resizable = column.OptionsColumn.FixedWidth ? DataGridViewTriState.False : DataGridViewTriState.True;
             }
-            s.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             s.MultiSelect = OptionsSelection.MultiSelect;
-            s.DefaultCellStyle.Font = Appearance.Row.GetFont();
-            s.DefaultCellStyle.WrapMode = OptionsView.RowAutoHeight ? DataGridViewTriState.True : DataGridViewTriState.False;
-            s.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
-            int headerHeight = BandPanelHeight + (OptionsView.ShowColumnHeaders ? ColumnHeaderHeight(columns) : 0);
-            s.ColumnHeadersVisible = headerHeight > 0;
-            if (headerHeight > 0)
-                s.ColumnHeadersHeight = headerHeight;
             int rowCount = s.ColumnCount > 0 ? Rows.Count : 0;
             if (s.RowCount != rowCount)
                 s.RowCount = rowCount;
+            FitColumns();
             s.Invalidate();
         }
 
-        private int ColumnHeaderHeight(List<GridColumn> columns)
+        /// <summary>With ColumnAutoWidth the shown columns share the grid's width in proportion to their Width; then the heights follow.</summary>
+        internal void FitColumns()
         {
-            if (ColumnPanelRowHeight > 0)
-                return ColumnPanelRowHeight;
+            DataGridView s = Surface;
+            if (s == null)
+                return;
+            if (OptionsView.ColumnAutoWidth && s.ColumnCount > 0)
+            {
+                int free = s.ClientSize.Width - (s.RowHeadersVisible ? s.RowHeadersWidth : 0) - SystemInformation.VerticalScrollBarWidth;
+                int total = s.Columns.Cast<DataGridViewColumn>().Sum(c => ((GridColumn)c.Tag).Width);
+                foreach (DataGridViewColumn dc in s.Columns)
+                    dc.Width = Math.Max(dc.MinimumWidth, ((GridColumn)dc.Tag).Width * free / Math.Max(total, 1));
+            }
+            FitHeights(s);
+        }
+
+        /// <summary>Sizes the header panel to the captions and, with RowAutoHeight, each row to its wrapped texts.</summary>
+        private void FitHeights(DataGridView s)
+        {
             Font font = Appearance.HeaderPanel.GetFont();
-            return columns.Select(c => TextRenderer.MeasureText(c.ToString(), font, new Size(Math.Max(c.Width - 6, 10), 0), TextFormatFlags.WordBreak).Height + 8)
-                .DefaultIfEmpty(font.Height + 8).Max();
+            int columnHeader = ColumnPanelRowHeight > 0 ? ColumnPanelRowHeight : s.Columns.Cast<DataGridViewColumn>()
+                .Select(c => TextHeight(((GridColumn)c.Tag).ToString(), font, c.Width)).DefaultIfEmpty(font.Height + 8).Max();
+            int header = BandPanelHeight + (OptionsView.ShowColumnHeaders ? columnHeader : 0);
+            s.ColumnHeadersVisible = header > 0;
+            if (header > 0)
+                s.ColumnHeadersHeight = header;
+            if (!OptionsView.RowAutoHeight)
+                return;
+            font = Appearance.Row.GetFont();
+            for (int row = 0; row < s.RowCount; row++)
+                s.Rows[row].Height = Math.Max(s.RowTemplate.Height, s.Columns.Cast<DataGridViewColumn>()
+                    .Max(c => TextHeight(GetRowCellDisplayText(row, (GridColumn)c.Tag), font, c.Width)));
+        }
+
+        private static int TextHeight(string text, Font font, int width)
+        {
+            return TextRenderer.MeasureText(text, font, new Size(Math.Max(width - 6, 10), 0), TextFormatFlags.WordBreak).Height + 8;
         }
 
         internal void PaintCell(DataGridViewCellPaintingEventArgs e)

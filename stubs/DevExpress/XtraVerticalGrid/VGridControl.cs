@@ -60,6 +60,7 @@ namespace DevExpress.XtraVerticalGrid
             Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             AllowUserToResizeRows = false, RowHeadersVisible = false, ColumnHeadersVisible = false, BorderStyle = BorderStyle.None,
             BackgroundColor = Color.White, SelectionMode = DataGridViewSelectionMode.CellSelect, MultiSelect = false,
+            ClipboardCopyMode = DataGridViewClipboardCopyMode.Disable,
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells
         };
         private object _dataSource;
@@ -114,7 +115,8 @@ namespace DevExpress.XtraVerticalGrid
                 gridRow.Tag = row;
                 if (row is CategoryRow)
                 {
-                    gridRow.DefaultCellStyle.BackColor = Color.Gainsboro;
+                    gridRow.DefaultCellStyle.BackColor = gridRow.DefaultCellStyle.SelectionBackColor = Color.Gainsboro;
+                    gridRow.DefaultCellStyle.SelectionForeColor = Color.Black;
                     gridRow.DefaultCellStyle.Font = new Font(_grid.Font, FontStyle.Bold);
                 }
             }
