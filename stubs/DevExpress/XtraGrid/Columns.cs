@@ -77,15 +77,11 @@ namespace DevExpress.XtraGrid.Columns
         }
     }
 
+    /// <summary>A sort entry of the designer; the stand-in shows rows in the order of the bound list.</summary>
     public class GridColumnSortInfo
     {
         public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder)
         {
-            Column = column;
-            SortOrder = sortOrder;
         }
-
-        public GridColumn Column { get; }
-        public ColumnSortOrder SortOrder { get; }
     }
 }

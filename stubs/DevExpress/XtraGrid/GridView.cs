@@ -109,7 +109,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public int RowHandle { get; internal set; }
         public ObjectInfoArgs Info { get; internal set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
@@ -126,8 +125,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Appearance { get { return Info.Appearance; } }
         public ObjectPainter Painter { get { return GridPaint.HeaderPainter; } }
         public GraphicsCache Cache { get { return Info.Cache; } }
-        public Graphics Graphics { get { return Info.Cache.Graphics; } }
-        public Rectangle Bounds { get { return Info.Bounds; } }
         public bool Handled { get; set; }
     }
 
