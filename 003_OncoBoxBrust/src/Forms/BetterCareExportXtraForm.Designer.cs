@@ -137,7 +137,7 @@ namespace OncoBoxBrust.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(480, 540);
+            this.ClientSize = new System.Drawing.Size(480, 560);
             this.Controls.Add(this.layoutControl1);
             this.Name = "BetterCareExportXtraForm";
             this.Text = "BetterCareExportXtraForm";

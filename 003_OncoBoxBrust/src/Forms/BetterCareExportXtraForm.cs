@@ -31,7 +31,7 @@ namespace OncoBoxBrust.Forms
 
             gridControlPatienten.DataSource = _allPatients;
             LayoutUtilities.SetGridViewPropertiesForPatientenListe(gridViewPatienten);
-            // Row selection by mouse, Shift and Ctrl, as for copying.
+            // Multi-selection and copying as in the other case lists.
             new LayoutUtilities().AddCopyAndSendIDsFunctionalityToGrid(gridViewPatienten);
         }
 
