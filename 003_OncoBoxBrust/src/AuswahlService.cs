@@ -3,7 +3,6 @@ namespace OncoBoxBrust
   using System;
   using System.Collections.Generic;
   using System.Linq;
-  using DevExpress.XtraEditors.Popup;
   using OncoBoxBrust.Entities;
 
   /// <summary>

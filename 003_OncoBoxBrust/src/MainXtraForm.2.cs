@@ -1,45 +1,24 @@
 #define DE
 using OncoBoxBrust.BusinessLogic;
 using OncoBoxBrust.BusinessLogic.Common.DTO;
-using OncoBoxBrust.BusinessLogic.LoginDTO;
-using OncoBoxBrust.BusinessLogic.RTInterfaces;
-using OncoBoxBrust.DBAccess;
 using OncoBoxBrust.Entities;
 using OncoBoxBrust.Forms;
-using OncoBoxBrust.Forms.EinstellungenXtraForms;
-using OncoBoxBrust.Forms.EinstellungenXtraForms.Adjusting;
-using OncoBoxBrust.Forms.EinstellungenXtraForms.DataSetConfiguration;
-using OncoBoxBrust.Forms.EinstellungenXtraForms.LanguageEintragungen;
-using OncoBoxBrust.Forms.BenutzertoolsXtraForms;
-using OncoBoxBrust.Forms.KBNachbereitung;
-using OncoBoxBrust.Forms.ModalForms;
-using OncoBoxBrust.Forms.Nachsorge;
-using OncoBoxBrust.Forms.ProtocolXtraForms;
 using OncoBoxBrust.VariablesAndConstants;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Helpers;
-using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using OncoBoxBrust.Forms.StudienXtraForms.StudienFallubersichtXtraForm;
-using OncoBoxBrust.Entities.DBEnums;
-using OncoBoxBrust.Entities.DBEnums.CaseBreastGroup;
-using OncoBoxBrust.BusinessLogic.ModalFormsDTO.CaseBreastGroupDTO;
 
 #if DE
 using MyResources.MainForm;
-using MyResources.LoginWindow;
 #endif
 
 #if EN
@@ -311,9 +290,9 @@ namespace OncoBoxBrust
 
         private void ShowErrorMsgWhenVonIsGreaterThanBisAtBeobachgungsYear()
         {
-            string title = "Inkorrekte Altersspanne";
-            string content = "Inkorrekte Altersspanne";
-            DevExpress.XtraEditors.XtraMessageBox.Show(title, content, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            string title = "Inkorrekte Jahresspanne";
+            string content = "Inkorrekte Jahresspanne";
+            DevExpress.XtraEditors.XtraMessageBox.Show(content, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void lblHyperlinkResetFilterEQ_Click(object sender, EventArgs e)
@@ -523,7 +502,7 @@ namespace OncoBoxBrust
         {
             string title = "Inkorrekte Altersspanne";
             string content = "Inkorrekte Altersspanne";
-            DevExpress.XtraEditors.XtraMessageBox.Show(title, content, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            DevExpress.XtraEditors.XtraMessageBox.Show(content, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
         #endregion
         #region Methods

@@ -1,0 +1,10 @@
+#!/bin/sh
+# Starts the program under Mono: start.sh [REGNR YEAR PATH.xml] or [-reg X -year Y -path P]
+DIR=$(cd "$(dirname "$0")" && pwd)
+EXE="$DIR/003_OncoBoxBrust/bin/Release/net48/OncoBoxBrust.exe"
+[ -f "$EXE" ] || dotnet build "$DIR/OncoBoxBrust.sln" -c Release -v q || exit 1
+export MONO_IOMAP=all
+if [ -z "$DISPLAY" ]; then
+    exec xvfb-run -a mono "$EXE" "$@"
+fi
+exec mono "$EXE" "$@"
