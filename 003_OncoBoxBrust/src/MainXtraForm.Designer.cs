@@ -142,8 +142,9 @@ namespace OncoBoxBrust
         private static LayoutControl NewLayout(Control parent, int width, int height)
         {
             LayoutControl layout = new LayoutControl();
-            layout.Location = new Point(4, 24);
+            layout.Location = parent.DisplayRectangle.Location;
             layout.Size = new Size(width, height);
+            layout.Root.Padding = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
             parent.Controls.Add(layout);
             return layout;
         }
