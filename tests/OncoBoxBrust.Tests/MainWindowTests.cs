@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using OncoBoxBrust.BusinessLogic;
+using OncoBoxBrust.Forms;
+using Xunit;
+
+namespace OncoBoxBrust.Tests
+{
+    /// <summary>
+    /// Drives the selection window and the main window as a start with arguments does: the
+    /// preselection comes from ApplicationDataDTO.CommandLineData, clicks go through the wired
+    /// Click events.
+    /// </summary>
+    [Collection("Windows")]
+    public class MainWindowTests
+    {
+        private static readonly int Year = DateTime.Now.Year - 1;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        private static AuswahlXtraForm OpenSelection()
+        {
+            ApplicationDataDTO.CommandLineData = new CommandLineData
+            {
+                RegNr = "901",
+                KennzahlenJahr = Year,
+                XMLFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml")
+            };
+            AuswahlXtraForm auswahl = new AuswahlXtraForm();
+            auswahl.Show();
+            return auswahl;
+        }
+
+        private static MainXtraForm Load(AuswahlXtraForm auswahl)
+        {
+            Click(Field<SimpleButton>(auswahl, "btnGoToOncoBoxBrust"));
+            return (MainXtraForm)Application.OpenForms["MainXtraForm"];
+        }
+
+        [Fact]
+        public void SelectionListsCentresAndYearsAndTheLoadOpensTheMainWindowWithItsHeader()
+        {
+            AuswahlXtraForm auswahl = OpenSelection();
+            MainXtraForm main = null;
+            try
+            {
+                var regNrs = Field<ComboBoxEdit>(auswahl, "cmbRegNr").Properties.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                var years = Field<ComboBoxEdit>(auswahl, "cmbKennzahlenjahrAuditjahr").Properties.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                Assert.Equal(new[] { "-", "901", "NRW-902" }, regNrs.Take(3));
+                Assert.Equal(4, years.Count);
+                Assert.Contains(years, y => y.Contains((DateTime.Now.Year - 2).ToString()));
+                Assert.Equal("Brustzentrum Musterstadt", Field<TextEdit>(auswahl, "txtZentrum").Text);
+
+                main = Load(auswahl);
+
+                Assert.NotNull(main);
+                Assert.False(auswahl.Visible);
+                Assert.Equal("Brustzentrum Musterstadt", Field<TextEdit>(main, "textEditZentrum").Text);
+                Assert.Equal("901", Field<TextEdit>(main, "textEditRegNr").Text);
+                Assert.Contains(Year.ToString(), Field<TextEdit>(main, "textEditKennzahlenJahr").Text);
+                Assert.Contains(main.MdiChildren, f => f is GesamtbetrachtungXMLXtraForm);
+            }
+            finally
+            {
+                main?.Dispose();
+                auswahl.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ACheckButtonOpensItsViewAndBackReturnsToTheSelection()
+        {
+            AuswahlXtraForm auswahl = OpenSelection();
+            MainXtraForm main = Load(auswahl);
+            try
+            {
+                Click(Field<CheckButton>(main, "checkButtonKB"));
+
+                Assert.Contains(main.MdiChildren, f => f is KBKennzahlenbogenXtraForm);
+                Assert.True(Field<CheckButton>(main, "checkButtonKB").Checked);
+                Assert.False(Field<CheckButton>(main, "checkButtonGesamtbetrachtungXML").Checked);
+
+                Click(Field<SimpleButton>(main, "btnBackToAuswahl"));
+
+                Assert.True(auswahl.Visible);
+                Assert.True(main.IsDisposed);
+            }
+            finally
+            {
+                main.Dispose();
+                auswahl.Dispose();
+            }
+        }
+    }
+}
