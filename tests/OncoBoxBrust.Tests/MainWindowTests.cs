@@ -30,6 +30,11 @@ namespace OncoBoxBrust.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        private static System.Collections.Generic.List<string> Items(ComboBoxEdit combo)
+        {
+            return Enumerable.Range(0, combo.Properties.Items.Count).Select(i => combo.Properties.Items[i].ToString()).ToList();
+        }
+
         private static AuswahlXtraForm OpenSelection()
         {
             ApplicationDataDTO.CommandLineData = new CommandLineData
@@ -56,8 +61,8 @@ namespace OncoBoxBrust.Tests
             MainXtraForm main = null;
             try
             {
-                var regNrs = Field<ComboBoxEdit>(auswahl, "cmbRegNr").Properties.Items.Cast<object>().Select(o => o.ToString()).ToList();
-                var years = Field<ComboBoxEdit>(auswahl, "cmbKennzahlenjahrAuditjahr").Properties.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                var regNrs = Items(Field<ComboBoxEdit>(auswahl, "cmbRegNr"));
+                var years = Items(Field<ComboBoxEdit>(auswahl, "cmbKennzahlenjahrAuditjahr"));
                 Assert.Equal(new[] { "-", "901", "NRW-902" }, regNrs.Take(3));
                 Assert.Equal(4, years.Count);
                 Assert.Contains(years, y => y.Contains((DateTime.Now.Year - 2).ToString()));
