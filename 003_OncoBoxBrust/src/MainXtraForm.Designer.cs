@@ -122,20 +122,24 @@ namespace OncoBoxBrust
         }
 
         /// <summary>
-        /// One filter row: the label on the left, its editors beside it, wrapped after the given
-        /// number of columns. Two editors that are not check boxes get the captions Von and Bis.
+        /// One filter row: the label on the left, its check boxes beside it, wrapped after the
+        /// given number of columns; a Von/Bis pair of editors goes on the line below its label.
         /// Returns the top of the next row.
         /// </summary>
         private int Row(LayoutControl layout, int y, int columns, string label, Control labelControl, params Control[] controls)
         {
+            bool vonBis = !(controls[0] is CheckEdit) && controls.Length == 2;
             labelControl.Text = label;
-            Place(layout, labelControl, 0, y, 115);
+            Place(layout, labelControl, 0, y, vonBis ? 370 : 115);
+            if (vonBis)
+            {
+                Place(layout, controls[0], 0, y + RowHeight, 180, RowHeight, MainResource.layoutControlItem_Von);
+                Place(layout, controls[1], 190, y + RowHeight, 180, RowHeight, MainResource.layoutControlItem_Bis);
+                return y + 2 * RowHeight;
+            }
             int width = 255 / columns;
             for (int i = 0; i < controls.Length; i++)
-            {
-                string caption = controls[i] is CheckEdit || controls.Length != 2 ? null : (i == 0 ? MainResource.layoutControlItem_Von : MainResource.layoutControlItem_Bis);
-                Place(layout, controls[i], 120 + (i % columns) * width, y + (i / columns) * RowHeight, width - 4, RowHeight, caption);
-            }
+                Place(layout, controls[i], 120 + (i % columns) * width, y + (i / columns) * RowHeight, width - 4);
             return y + ((controls.Length + columns - 1) / columns) * RowHeight;
         }
 
