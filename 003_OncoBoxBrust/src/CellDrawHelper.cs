@@ -11,13 +11,7 @@ namespace OncoBoxBrust
     {
         public static void DoDefaultDrawCell(GridView view, RowCellCustomDrawEventArgs e)
         {
-            using (SolidBrush backBrush = new SolidBrush(e.Appearance.BackColor))
-            using (SolidBrush foreBrush = new SolidBrush(e.Appearance.ForeColor))
-            using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
-            {
-                e.Graphics.FillRectangle(backBrush, e.Bounds);
-                e.Graphics.DrawString(view.GetRowCellDisplayText(e.RowHandle, e.Column), e.Appearance.GetFont(), foreBrush, e.Bounds, format);
-            }
+            e.DefaultDraw();
         }
 
         public static void DrawCellBorderGray(RowCellCustomDrawEventArgs e)

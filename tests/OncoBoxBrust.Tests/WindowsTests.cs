@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraVerticalGrid;
+using OfficeOpenXml;
+using OncoBoxBrust.BusinessLogic;
+using OncoBoxBrust.Forms;
+using Xunit;
+
+namespace OncoBoxBrust.Tests
+{
+    /// <summary>
+    /// Loads Data/Brust_Test.xml the way the selection window does (centre 901, indicator year
+    /// 2024), once per test run.
+    /// </summary>
+    public static class TestDataLoader
+    {
+        private static bool _loaded;
+
+        public static void Load()
+        {
+            if (_loaded)
+                return;
+            var dispatcher = new DispatcherAuswahl();
+            ApplicationDataDTO.DSPatients = dispatcher.FillPatientDatasetWithPatientData(
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml"));
+            var zentrum = dispatcher.getZentrumInfoByRegNr(dispatcher.getZentrumInfoList(), "901");
+            ApplicationDataDTO.GeneralInformation = new GeneralInformationDTO
+            {
+                Organ = "Brust",
+                RegNr = zentrum.RegNr,
+                NameZentrum = zentrum.NameZentrum,
+                NameStandort = zentrum.NameStandort,
+                Pseudonym = zentrum.Pseudonym,
+                DatumErstzertifizierung = zentrum.DatumErstzertifizierung,
+                DatumXML = dispatcher.GetDatumXML(ApplicationDataDTO.DSPatients),
+                NameTudokusys = dispatcher.GetNameTudokusys(ApplicationDataDTO.DSPatients),
+                VersionTudokusys = dispatcher.GetVersionTudokusys(ApplicationDataDTO.DSPatients),
+                Kennzahlenjahr = 2024,
+                VorKennzahlenjahr = 2023,
+                StartYear2000 = 2000,
+                StartYearZertgrundlage = 2013,
+                EndYearZertgrundlage = 2024
+            };
+            dispatcher.MakeFirstValidationsAndSomeComputations();
+            dispatcher.ComputeGesamtbetrachtung();
+            dispatcher.ComputeAuffaeligkeitenKBAndEQ();
+            dispatcher.ComputeBasisdatenKB();
+            dispatcher.ComputeBasisdatenEQ();
+            dispatcher.ComputeKennzahlenbogen();
+            dispatcher.ComputeMatrixEQ();
+            dispatcher.ComputeKaplanMeier();
+            _loaded = true;
+        }
+    }
+
+    [Collection("Windows")]
+    public class WindowsTests
+    {
+        public WindowsTests()
+        {
+            TestDataLoader.Load();
+        }
+
+        [Fact]
+        public void PatientNamesShowsTheCaseListOrElseOnlyThePatientIDs()
+        {
+            var cases = new PatientenService().GetAllPatientsList();
+            var ids = new BindingList<PatientIDModel>(new[] { new PatientIDModel { PatientID = "P1003" } });
+
+            using (var form = Open(new PatientNamesXtraForm(new PatientNamesDTO { PatientIDFallnummerList = cases, PatientIDList = new BindingList<PatientIDModel>(), WindowTitle = "Titel" })))
+            {
+                GridView view = View(form, "gridControlPatienten");
+                Assert.Equal("Titel", form.Text);
+                Assert.Equal(cases.Select(c => c.Fallnummer), Rows(view, "Fallnummer"));
+                Assert.True(view.Columns["Fallnummer"].Visible);
+            }
+            using (var form = Open(new PatientNamesXtraForm(new PatientNamesDTO { PatientIDList = ids })))
+            {
+                GridView view = View(form, "gridControlPatienten");
+                Assert.Equal(new[] { "P1003" }, Rows(view, "PatientID"));
+                Assert.False(view.Columns["Fallnummer"].Visible);
+            }
+        }
+
+        [Fact]
+        public void KBZaehlerNennerShowsItsThreeLists()
+        {
+            var service = new KennzahlenbogenService();
+            KennzahlenbogenModel kennzahl = ApplicationDataDTO.KennzahlenbogenStandardDTO.KennzahlenbogenDataSource
+                .First(k => k.Nr == ConstantsKB.KennzahlNr.Nr01.ToDescription());
+            var nenner = service.GetPatientNamesDTO(kennzahl, nameof(KennzahlenbogenModel.Nenner));
+            var zaehler = service.GetPatientNamesDTO(kennzahl, nameof(KennzahlenbogenModel.Zaehler));
+            var nichtImZaehler = service.GetPatientNamesDTO(kennzahl, "Nicht im Zähler");
+            Assert.NotEmpty(nenner.PatientIDFallnummerList);
+
+            using (var form = Open(new KBZaehlerNennerXtraForm(nenner, zaehler, nichtImZaehler)))
+            {
+                Assert.Equal(nenner.PatientIDFallnummerList.Select(p => p.Fallnummer), Rows(View(form, "gridControlNenner"), "Fallnummer"));
+                Assert.Equal(zaehler.PatientIDFallnummerList.Select(p => p.Fallnummer), Rows(View(form, "gridControlZaehler"), "Fallnummer"));
+                Assert.Equal(nichtImZaehler.PatientIDFallnummerList.Select(p => p.Fallnummer), Rows(View(form, "gridControlNichtImZaehler"), "Fallnummer"));
+            }
+        }
+
+        [Fact]
+        public void FehlerlistenShowTheErrorRowsOfTheLoadedFile()
+        {
+            using (var form = Open(new KBFehlerlisteXtraForm()))
+            {
+                Assert.Equal("KBFehlerlisteXtraForm", form.Name);
+                Assert.Contains("F1008", Rows(View(form, "gridControlFehlerliste"), "Fallnummer"));
+            }
+            using (var form = Open(new MatrixFehlerlisteXtraForm()))
+            {
+                Assert.Equal("MatrixFehlerlisteXtraForm", form.Name);
+                Assert.Contains("F1007", Rows(View(form, "gridControlFehlerliste"), "Fallnummer"));
+            }
+        }
+
+        [Fact]
+        public void PatientenShowsTheCaseWithItsIndicatorsAndMatrixYear()
+        {
+            using (var form = Open(new PatientenXtraForm("F1009")))
+            {
+                VGridControl vGrid = All(form).OfType<VGridControl>().Single();
+                Assert.Contains("P1009", vGrid.Rows.Select(r => vGrid.GetCellDisplayText(r, 0)));
+                Assert.Contains(ConstantsKB.KennzahlNr.Nr01.ToDescription(), Rows(View(form, "gridControlKB"), "Nr"));
+                GridView matrix = View(form, "gridControlMatrix");
+                Assert.Equal(new[] { "2024" }, Rows(matrix, "JahrErstdiagnose"));
+                Assert.Equal("X", matrix.GetRowCellValue(0, "AnzahlPrimaerfaelle"));
+            }
+        }
+
+        [Fact]
+        public void BetterCareExportListsEveryUsableCase()
+        {
+            using (var form = Open(new BetterCareExportXtraForm()))
+            {
+                Assert.Equal(new PatientenService().GetAllPatientsList().Select(p => p.Fallnummer), Rows(View(form, "gridControlPatienten"), "Fallnummer"));
+            }
+        }
+
+        [Fact]
+        public void ZertExportWithMatrixWritesTheLoadedFiguresIntoTheWorkbook()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "zert_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var form = Open(new ZertifizierungsrelevantExportXtraForm()))
+            {
+                All(form).OfType<DevExpress.XtraEditors.CheckButton>().Single(b => b.Name == "checkButtonMatrixYes").PerformClick();
+                // The save dialog gets the path and the closing notice is dismissed; opening the
+                // workbook afterwards needs a desktop, so its failure is not the test's concern.
+                using (AnswerDialogs(path))
+                    Record.Exception(() => All(form).OfType<Button>().Single(b => b.Name == "btnGoFurtherWithExport").PerformClick());
+            }
+
+            using (var package = new ExcelPackage(new FileInfo(path)))
+            {
+                var sheets = package.Workbook.Worksheets;
+                int primaerfaelle2019 = ApplicationDataDTO.MatrixStandardDTO.AnzahlPrimaerFaelle.Count(f => f.DatumDiagnose.Year == 2019);
+                Assert.True(primaerfaelle2019 > 0);
+                Assert.Equal("901", sheets["Basisdaten"].Cells[6, 3].Text);
+                // Matrix rows start at row 18 with StartYearZertgrundlage 2013, so 2019 is row 24.
+                Assert.Equal("2019", sheets["Matrix"].Cells[24, 2].Text);
+                Assert.Equal(primaerfaelle2019.ToString(), sheets["Matrix"].Cells[24, 3].Text);
+            }
+            File.Delete(path);
+        }
+
+        private static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
+        }
+
+        private static GridView View(Form form, string gridName)
+        {
+            return (GridView)All(form).OfType<GridControl>().Single(g => g.Name == gridName).MainView;
+        }
+
+        private static List<string> Rows(GridView view, string fieldName)
+        {
+            return Enumerable.Range(0, view.DataRowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, fieldName))).ToList();
+        }
+
+        /// <summary>
+        /// While a modal loop runs, types the path into the save dialog and confirms it, and
+        /// closes the closing notice.
+        /// </summary>
+        private static IDisposable AnswerDialogs(string path)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open.GetType().Name == "DialogForm")
+                    {
+                        All(open).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                        All(open).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    }
+                    else if (open.Text == "Fertig!")
+                    {
+                        open.Close();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
