@@ -32,7 +32,7 @@ namespace OncoBoxBrust.Tests
 
         private static System.Collections.Generic.List<string> Items(ComboBoxEdit combo)
         {
-            return Enumerable.Range(0, combo.Properties.Items.Count).Select(i => combo.Properties.Items[i].ToString()).ToList();
+            return ((ComboBox)combo).Items.Cast<object>().Select(o => o.ToString()).ToList();
         }
 
         private static AuswahlXtraForm OpenSelection()
