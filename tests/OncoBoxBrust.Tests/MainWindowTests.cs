@@ -4,16 +4,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using OncoBoxBrust.BusinessLogic;
 using OncoBoxBrust.Forms;
 using Xunit;
 
 namespace OncoBoxBrust.Tests
 {
     /// <summary>
-    /// Drives the selection window and the main window as a start with arguments does: the
-    /// preselection comes from ApplicationDataDTO.CommandLineData, clicks go through the wired
-    /// Click events.
+    /// Drives the selection window and the main window; clicks go through the wired Click events.
     /// </summary>
     [Collection("Windows")]
     public class MainWindowTests
@@ -35,16 +32,18 @@ namespace OncoBoxBrust.Tests
             return ((ComboBox)combo).Items.Cast<object>().Select(o => o.ToString()).ToList();
         }
 
+        /// <summary>
+        /// Chooses centre 901 and last year as a user does; the file (a dialog's result) is set
+        /// directly.
+        /// </summary>
         private static AuswahlXtraForm OpenSelection()
         {
-            ApplicationDataDTO.CommandLineData = new CommandLineData
-            {
-                RegNr = "901",
-                KennzahlenJahr = Year,
-                XMLFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml")
-            };
             AuswahlXtraForm auswahl = new AuswahlXtraForm();
             auswahl.Show();
+            Field<ComboBoxEdit>(auswahl, "cmbRegNr").SelectedItem = "901";
+            Field<ComboBoxEdit>(auswahl, "cmbKennzahlenjahrAuditjahr").SelectedIndex = 2;
+            typeof(AuswahlXtraForm).GetField("_XML_fileName", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(auswahl, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml"));
             return auswahl;
         }
 
@@ -65,7 +64,7 @@ namespace OncoBoxBrust.Tests
                 var years = Items(Field<ComboBoxEdit>(auswahl, "cmbKennzahlenjahrAuditjahr"));
                 Assert.Equal(new[] { "-", "901", "NRW-902" }, regNrs.Take(3));
                 Assert.Equal(4, years.Count);
-                Assert.Contains(years, y => y.Contains((DateTime.Now.Year - 2).ToString()));
+                Assert.Contains(Year.ToString(), years[2]);
                 Assert.Equal("Brustzentrum Musterstadt", Field<TextEdit>(auswahl, "txtZentrum").Text);
 
                 main = Load(auswahl);
