@@ -130,16 +130,17 @@ namespace OncoBoxBrust
         {
             bool vonBis = !(controls[0] is CheckEdit) && controls.Length == 2;
             labelControl.Text = label;
-            Place(layout, labelControl, 0, y, vonBis ? 370 : 115);
+            labelControl.AutoSize = false;
+            Place(layout, labelControl, 0, y, vonBis ? 370 : 130);
             if (vonBis)
             {
                 Place(layout, controls[0], 0, y + RowHeight, 180, RowHeight, MainResource.layoutControlItem_Von);
                 Place(layout, controls[1], 190, y + RowHeight, 180, RowHeight, MainResource.layoutControlItem_Bis);
                 return y + 2 * RowHeight;
             }
-            int width = 255 / columns;
+            int width = 240 / columns;
             for (int i = 0; i < controls.Length; i++)
-                Place(layout, controls[i], 120 + (i % columns) * width, y + (i / columns) * RowHeight, width - 4);
+                Place(layout, controls[i], 135 + (i % columns) * width, y + (i / columns) * RowHeight, width - 4);
             return y + ((controls.Length + columns - 1) / columns) * RowHeight;
         }
 
