@@ -9,8 +9,6 @@ namespace DevExpress.XtraEditors
 {
     public class ComboBoxProperties : EditProperties
     {
-        private TextEditStyles _textEditStyle;
-
         internal ComboBoxProperties(ComboBoxEdit owner)
         {
             Owner = owner;
@@ -20,18 +18,11 @@ namespace DevExpress.XtraEditors
         public ComboBoxItemCollection Items { get; }
         public List<EditorButton> Buttons { get; } = new List<EditorButton>();
 
-        public TextEditStyles TextEditStyle
-        {
-            get { return _textEditStyle; }
-            set
-            {
-                _textEditStyle = value;
-                ((ComboBox)Owner).DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            }
-        }
+        public TextEditStyles TextEditStyle { get; set; }
     }
 
-    /// <summary>SelectedIndexChanged fires on every change of the selection, by the user or by code.</summary>
+    /// <summary>SelectedIndexChanged fires on every change of the selection, by the user or by code. The shown text may be
+    /// one that is not among the items; DisableTextEditor stops typing.</summary>
     public class ComboBoxEdit : ComboBox
     {
         private bool _quiet;
@@ -54,6 +45,12 @@ namespace DevExpress.XtraEditors
             {
                 _quiet = false;
             }
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            e.Handled = Properties.TextEditStyle == TextEditStyles.DisableTextEditor;
+            base.OnKeyPress(e);
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
