@@ -35,8 +35,9 @@ namespace OncoBoxBrust
             SetDefaultFilterAtKB();
             SetDefaultFilterAtEQ();
             SetDefaultFilterAtKM();
-            UpdateFehlerlisteKBCount();
-            UpdateFehlerlisteEQCount();
+            // The filtered results and selections the views and exports read start from the default filters.
+            ComputeKBMasksBasedOnFilter();
+            ComputeEQMasksBasedOnFilter();
             HideLayoutElements();
 
             gridControlPatienten.DataSource = new PatientenService().GetAllPatientsList();

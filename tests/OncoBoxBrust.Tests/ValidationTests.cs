@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using MyResources.TagNames;
 using OncoBoxBrust.BusinessLogic;
@@ -18,12 +17,7 @@ namespace OncoBoxBrust.Tests
     {
         private static DSPatientBrust.FallRow Load(string fallNummer)
         {
-            var dispatcher = new DispatcherAuswahl();
-            ApplicationDataDTO.DSPatients = dispatcher.FillPatientDatasetWithPatientData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml"));
-            ApplicationDataDTO.GeneralInformation = new GeneralInformationDTO { Kennzahlenjahr = 2024, VorKennzahlenjahr = 2023, StartYear2000 = 2000, StartYearZertgrundlage = 2013, EndYearZertgrundlage = 2024 };
-            dispatcher.MakeFirstValidationsAndSomeComputations();
-            dispatcher.ComputeGesamtbetrachtung();
-            dispatcher.ComputeAuffaeligkeitenKBAndEQ();
+            TestDataLoader.Load();
             return ApplicationDataDTO.DSPatients.Fall.Single(f => f.FallNummer == fallNummer);
         }
 

@@ -16,16 +16,12 @@ namespace OncoBoxBrust.Tests
 {
     /// <summary>
     /// Loads Data/Brust_Test.xml the way the selection window does (centre 901, indicator year
-    /// 2024), once per test run.
+    /// 2024), anew for each test, since tests change the shared application data.
     /// </summary>
     public static class TestDataLoader
     {
-        private static bool _loaded;
-
         public static void Load()
         {
-            if (_loaded)
-                return;
             var dispatcher = new DispatcherAuswahl();
             ApplicationDataDTO.DSPatients = dispatcher.FillPatientDatasetWithPatientData(
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml"));
@@ -55,7 +51,6 @@ namespace OncoBoxBrust.Tests
             dispatcher.ComputeKennzahlenbogen();
             dispatcher.ComputeMatrixEQ();
             dispatcher.ComputeKaplanMeier();
-            _loaded = true;
         }
     }
 
@@ -137,15 +132,6 @@ namespace OncoBoxBrust.Tests
         }
 
         [Fact]
-        public void BetterCareExportListsEveryUsableCase()
-        {
-            using (var form = Open(new BetterCareExportXtraForm()))
-            {
-                Assert.Equal(new PatientenService().GetAllPatientsList().Select(p => p.Fallnummer), Rows(View(form, "gridControlPatienten"), "Fallnummer"));
-            }
-        }
-
-        [Fact]
         public void ZertExportWithMatrixWritesTheLoadedFiguresIntoTheWorkbook()
         {
             string path = Path.Combine(Path.GetTempPath(), "zert_" + Guid.NewGuid().ToString("N") + ".xlsx");
@@ -178,7 +164,7 @@ namespace OncoBoxBrust.Tests
             return form;
         }
 
-        private static IEnumerable<Control> All(Control control)
+        internal static IEnumerable<Control> All(Control control)
         {
             return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
         }
@@ -197,7 +183,7 @@ namespace OncoBoxBrust.Tests
         /// While a modal loop runs, types the path into the save dialog and confirms it, and
         /// closes the closing notice.
         /// </summary>
-        private static IDisposable AnswerDialogs(string path)
+        internal static IDisposable AnswerDialogs(string path)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>

@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using OfficeOpenXml;
+using OncoBoxBrust.BusinessLogic;
+using OncoBoxBrust.Forms;
+using Xunit;
+
+namespace OncoBoxBrust.Tests
+{
+    /// <summary>
+    /// The main window's jobs on the loaded test file (indicator year 2024): filters, Kaplan-Meier, exports, schema.
+    /// </summary>
+    [Collection("Windows")]
+    public class JobsTests
+    {
+        private static readonly string TestFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml");
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Click(object control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The main window as the selection window opens it once the file is loaded.</summary>
+        private static MainXtraForm OpenMain(string view)
+        {
+            TestDataLoader.Load();
+            MainXtraForm main = new MainXtraForm(new XtraForm());
+            main.Show();
+            if (view == "KM")
+                Field<XtraTabControl>(main, "xtraTabControlKBandMatrix").SelectedTabPage = Field<XtraTabPage>(main, "xtraTabPageKM");
+            else
+                Click(Field<CheckButton>(main, view));
+            Application.DoEvents();
+            return main;
+        }
+
+        private static string TempFile(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), "oncobox_" + Guid.NewGuid().ToString("N") + extension);
+        }
+
+        /// <summary>Most of the test file's cases are women's: without "weiblich" fewer cases are left.</summary>
+        [Theory]
+        [InlineData("checkButtonKB", "checkEditWeiblich_atKB", "btnKennzahlenbogenAktualisieren_atKB", "lblHyperlinkResetFilter_atKB")]
+        [InlineData("checkButtonMatrixEQ", "chkWeiblich_atEQ", "btnErgebnisseAktualisieren_atEQ", "lblHyperlinkResetFilter_atEQ")]
+        [InlineData("KM", "chkWeiblich_atKMF1", "btnErgebnisseAktualisierenKM", "lblResetFilterKM")]
+        public void EachFilterRefreshChangesTheFiguresAndResetRestoresThem(string view, string female, string refresh, string reset)
+        {
+            Func<int> figure = view == "checkButtonKB" ? () => ApplicationDataDTO.KennzahlenbogenFilteredDTO.KennzahlenbogenDataSource.Sum(m => m.Nenner.CInt32Err())
+                : view == "KM" ? () => ApplicationDataDTO.KaplanMeierDTO.KMPatientsDFSFilter1.PrimaerfaelleGesamt.Count
+                : (Func<int>)(() => ApplicationDataDTO.MatrixFilteredDTO.AnzahlPrimaerFaelle.Count);
+            using (MainXtraForm main = OpenMain(view))
+            {
+                int standard = figure();
+                Field<CheckEdit>(main, female).Checked = false;
+                Click(Field<SimpleButton>(main, refresh));
+                int filtered = figure();
+                Click(Field<HyperlinkLabelControl>(main, reset));
+                Click(Field<SimpleButton>(main, refresh));
+
+                Assert.True(filtered < standard);
+                Assert.Equal(standard, figure());
+            }
+        }
+
+        [Fact]
+        public void KaplanMeierDrawsBothCohortsAndItsExportHoldsTheChart()
+        {
+            string path = TempFile(".xlsx");
+            using (MainXtraForm main = OpenMain("KM"))
+            {
+                KaplanMeierUnserXtraForm km = main.MdiChildren.OfType<KaplanMeierUnserXtraForm>().Single();
+                var charts = WindowsTests.All(km).OfType<ChartControl>().ToList();
+
+                Assert.Equal(2, charts.Count);
+                Assert.All(charts, c => Assert.True(c.Series.Count(s => s.Points.Count > 0) >= 2));
+                using (WindowsTests.AnswerDialogs(path))
+                    Record.Exception(() => Click(Field<SimpleButton>(km, "simpleButton_ExportKMDFSEstimator")));
+            }
+            using (var package = new ExcelPackage(new FileInfo(path)))
+                Assert.NotEmpty(package.Workbook.Worksheets["Kaplan Meier DFS"].Drawings);
+            File.Delete(path);
+        }
+
+        [Theory]
+        [InlineData("checkButtonFallubersichtKB", "simpleButtonExportBasisdaten_atKB", "basisdaten_filter.xlsx", "Basisdaten")]
+        [InlineData("checkButtonFehlerlisteKB", "simpleButtonExportAuffaeligkeiten_atKB", "auffaelligkeiten_filter.xlsx", "Liste Auffälligkeiten")]
+        [InlineData("checkButtonKB", "simpleButtonExportKennzahlenbogen_atKB", "kennzahlenbogen_filter.xlsx", "Kennzahlenbogen_(KB)")]
+        [InlineData("checkButtonFallubersichtMatrix", "simpleButtonExportBasisdaten_atEQ", "basisdaten_filter.xlsx", "Basisdaten")]
+        [InlineData("checkButtonFehlerlisteMatrix", "simpleButtonAuffaelligkeiten_atEQ", "auffaelligkeiten_filter.xlsx", "Liste Auffälligkeiten")]
+        [InlineData("checkButtonMatrixEQ", "simpleButtonMatrix_atEQ", "matrix_filter.xlsx", "Matrix")]
+        public void EachExportButtonFillsItsTemplateWithTheLoadedData(string view, string button, string template, string sheet)
+        {
+            string path = TempFile(".xlsx");
+            using (MainXtraForm main = OpenMain(view))
+            {
+                SimpleButton export = Field<SimpleButton>(main, button);
+                Assert.True(export.Enabled);
+                using (WindowsTests.AnswerDialogs(path))
+                    Record.Exception(() => Click(export));
+            }
+            Func<string, int> filledCells = file =>
+            {
+                using (var package = new ExcelPackage(new FileInfo(file)))
+                    return package.Workbook.Worksheets[sheet].Cells.Count(c => c.Text != "");
+            };
+            using (var package = new ExcelPackage(new FileInfo(path)))
+                Assert.Equal("Brustzentrum Musterstadt", package.Workbook.Worksheets["Filter"].Cells[6, 2].Text);
+            Assert.True(filledCells(path) > filledCells(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Document_Templates", template)));
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void TheAnonymisedExportHoldsPseudonymsAndPassesTheSchema()
+        {
+            string path = TempFile(".xml");
+            using (MainXtraForm main = OpenMain("checkButtonGesamtbetrachtungXML"))
+            using (WindowsTests.AnswerDialogs(path))
+                Record.Exception(() => main.MdiChildren.OfType<GesamtbetrachtungXMLXtraForm>().Single().ExportAnonymizedPatientsXml());
+
+            var ids = XDocument.Load(path).Descendants("Stammdaten").Select(s => s.Element("PatientID").Value).ToList();
+            Assert.Equal(ApplicationDataDTO.DSPatients.Patient.Rows.Count, ids.Count);
+            Assert.Equal("11100001", ids[0]);
+            Assert.Equal(Tuple.Create("", ""), new XmlValidationService().IsXmlOk(path, Paths.XmlSchemaFileEmbedded));
+            File.Delete(path);
+        }
+
+        [Theory]
+        [InlineData("", "", "")]
+        [InlineData("<Alter>[^<]*</Alter>", "", "badDataFehler")]
+        [InlineData("<PatientPLZ>[^<]*</PatientPLZ>", "<PatientPLZ>12~34</PatientPLZ>", "badDataFehler")]
+        [InlineData("</Patienten>", "", "xmlStructureError")]
+        public void TheSchemaAcceptsTheExportAndRejectsAMissingElementInvalidCharactersAndBrokenXml(string pattern, string replacement, string expected)
+        {
+            string path = TempFile(".xml");
+            File.WriteAllText(path, new Regex(pattern).Replace(File.ReadAllText(TestFile), replacement, 1));
+
+            Assert.Equal(expected, new XmlValidationService().IsXmlOk(path, Paths.XmlSchemaFileEmbedded).Item1);
+            File.Delete(path);
+        }
+    }
+}
