@@ -138,6 +138,20 @@ namespace OncoBoxBrust.Tests
             File.Delete(path);
         }
 
+        [Fact]
+        public void CtrlCCopiesTheSelectedCellsOfAGrid()
+        {
+            using (MainXtraForm main = OpenMain("checkButtonFehlerlisteKB"))
+            {
+                // The user selects every cell of the error list and presses Ctrl+C.
+                DataGridView cells = WindowsTests.All(main.MdiChildren.OfType<KBFehlerlisteXtraForm>().Single()).OfType<DataGridView>().Single();
+                cells.SelectAll();
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cells, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+
+                Assert.Contains("F1008\tKomplikationen\tX", Clipboard.GetText());
+            }
+        }
+
         [Theory]
         [InlineData("", "", "")]
         [InlineData("<Alter>[^<]*</Alter>", "", "badDataFehler")]
