@@ -64,9 +64,9 @@ namespace DevExpress.XtraSplashScreen
             if (Default != null)
                 return;
             var form = (Form)Activator.CreateInstance(formType);
-            Rectangle area = parentForm != null && parentForm.Visible ? parentForm.Bounds : Screen.PrimaryScreen.WorkingArea;
+            // Screen coordinates also for an MDI child; not topmost, so a dialog opened meanwhile covers it.
+            Rectangle area = parentForm != null && parentForm.Visible ? parentForm.RectangleToScreen(parentForm.ClientRectangle) : Screen.PrimaryScreen.WorkingArea;
             form.Location = new Point(area.X + (area.Width - form.Width) / 2, area.Y + (area.Height - form.Height) / 2);
-            form.TopMost = true;
             Default = new SplashScreenManager(form);
             form.Show();
             Application.DoEvents();
