@@ -101,9 +101,13 @@ namespace DevExpress.XtraTabbedMdi
 
         private void MaximiseChild(object sender, EventArgs e)
         {
-            Form child = _mdiParent.ActiveMdiChild;
-            if (child != null)
-                _mdiParent.BeginInvoke((Action)(() => child.WindowState = FormWindowState.Maximized));
+            // The child active once the events are done: a child disposed and replaced activates another in between.
+            _mdiParent.BeginInvoke((Action)(() =>
+            {
+                Form child = _mdiParent.ActiveMdiChild;
+                if (child != null && !child.IsDisposed)
+                    child.WindowState = FormWindowState.Maximized;
+            }));
         }
     }
 }
