@@ -22,8 +22,6 @@ namespace OncoBoxBrust
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // Mono ends the program on an exception in an event handler; .NET shows this dialog and goes on.
-            Application.ThreadException += (s, e) => new ThreadExceptionDialog(e.Exception).ShowDialog();
             DevExpress.UserSkins.BonusSkins.Register();
             DevExpress.Skins.SkinManager.EnableFormSkins();
             DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle("Metropolis");
