@@ -79,12 +79,15 @@ namespace OncoBoxBrust
         private void btnBackToAuswahl_Click(object sender, EventArgs e)
         {
             // Going back must not end the program: the closing handler is detached first.
-            FormClosing -= MainXtraForm_FormClosing;
+            FormClosed -= MainXtraForm_FormClosed;
             _AuswahlForm.Show();
             Close();
         }
 
-        private void MainXtraForm_FormClosing(object sender, FormClosingEventArgs e)
+        /// <summary>
+        /// Closing the main window ends the program, once the window and its views are closed.
+        /// </summary>
+        private void MainXtraForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
@@ -424,7 +427,7 @@ namespace OncoBoxBrust
             this.Text = MainResource.MainXtraForm;
             this.ClientSize = new Size(1500, 940);
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.FormClosing += this.MainXtraForm_FormClosing;
+            this.FormClosed += this.MainXtraForm_FormClosed;
             this.ResumeLayout(false);
         }
 

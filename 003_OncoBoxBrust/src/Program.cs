@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
+using MyResources.MainForm;
 using OncoBoxBrust.BusinessLogic;
 
 namespace OncoBoxBrust
@@ -25,7 +26,19 @@ namespace OncoBoxBrust
             DevExpress.UserSkins.BonusSkins.Register();
             DevExpress.Skins.SkinManager.EnableFormSkins();
             DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle("Metropolis");
+            Application.ThreadException += Application_ThreadException;
             Application.Run(new AuswahlXtraForm());
+        }
+
+        /// <summary>
+        /// An error no window handles is reported with its number and cause, and the program ends.
+        /// </summary>
+        private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            RTUtils.TraceError(e.Exception);
+            DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(MainResource.globalExceptionMessage, e.Exception.HResult, e.Exception.Message),
+                "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Application.Exit();
         }
     }
 }
