@@ -77,9 +77,9 @@ namespace OncoBoxBrust.Tests
         }
 
         [Fact]
-        public void KaplanMeierDrawsBothCohortsAndItsExportHoldsTheChart()
+        public void KaplanMeierDrawsBothCohortsAndItsExportsHoldTheChartAndTheTestValues()
         {
-            string path = TempFile(".xlsx");
+            string chartFile = TempFile(".xlsx"), valuesFile = TempFile(".xlsx");
             using (MainXtraForm main = OpenMain("KM"))
             {
                 KaplanMeierUnserXtraForm km = main.MdiChildren.OfType<KaplanMeierUnserXtraForm>().Single();
@@ -87,12 +87,17 @@ namespace OncoBoxBrust.Tests
 
                 Assert.Equal(2, charts.Count);
                 Assert.All(charts, c => Assert.True(c.Series.Count(s => s.Points.Count > 0) >= 2));
-                using (WindowsTests.AnswerDialogs(path))
+                using (WindowsTests.AnswerDialogs(chartFile))
                     Record.Exception(() => Click(Field<SimpleButton>(km, "simpleButton_ExportKMDFSEstimator")));
+                using (WindowsTests.AnswerDialogs(valuesFile))
+                    Record.Exception(() => Click(Field<SimpleButton>(km, "btnExportKMValues")));
             }
-            using (var package = new ExcelPackage(new FileInfo(path)))
+            using (var package = new ExcelPackage(new FileInfo(chartFile)))
                 Assert.NotEmpty(package.Workbook.Worksheets["Kaplan Meier DFS"].Drawings);
-            File.Delete(path);
+            using (var package = new ExcelPackage(new FileInfo(valuesFile)))
+                Assert.Equal(new[] { "PatID", "PatID", "PatID", "PatID" }, package.Workbook.Worksheets.Select(sheet => sheet.Cells[1, 1].Text));
+            File.Delete(chartFile);
+            File.Delete(valuesFile);
         }
 
         [Theory]
