@@ -73,14 +73,3 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
     }
 }
-
-namespace DevExpress.XtraGrid.Registrator
-{
-    // MainXtraForm.2 names this namespace in a using directive only.
-    internal static class NamespaceAnchor { }
-}
-
-namespace DevExpress.XtraGrid.Helpers
-{
-    internal static class NamespaceAnchor { }
-}
