@@ -12,6 +12,7 @@ using OfficeOpenXml;
 using OncoBoxBrust.BusinessLogic;
 using OncoBoxBrust.Forms;
 using Xunit;
+using static OncoBoxBrust.Tests.MainWindowTests;
 
 namespace OncoBoxBrust.Tests
 {
@@ -22,16 +23,6 @@ namespace OncoBoxBrust.Tests
     public class JobsTests
     {
         private static readonly string TestFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml");
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static void Click(object control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
 
         /// <summary>The main window as the selection window opens it once the file is loaded.</summary>
         private static MainXtraForm OpenMain(string view)
