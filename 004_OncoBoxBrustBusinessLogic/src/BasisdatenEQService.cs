@@ -457,7 +457,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             basisdaten.PrimaerfaelleMitNeoadjNichtZuzuordnen = CommonService.GetDifferenceList(gesamtPrimaerfaelleMitNeoadj, basisdaten.PrimaerfaelleMitNeoadjGesamt);
 
-            basisdaten.PrimaerfaelleMitNeoadjAuffaelligkeiten = CommonService.GetFaelleWithAuffaelligkeitenAtKB(basisdaten.PrimaerfaelleMitNeoadjGesamt);
+            basisdaten.PrimaerfaelleMitNeoadjAuffaelligkeiten = CommonService.GetFaelleWithAuffaelligkeitenAtEQ(basisdaten.PrimaerfaelleMitNeoadjGesamt);
 
             #endregion
 
@@ -504,7 +504,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             basisdaten.BETfaelleNichtZuzuordnen = CommonService.GetDifferenceList(gesamtBetFaelle, basisdaten.BETfaelleGesamt);
 
-            basisdaten.BETfaelleAuffaelligkeiten = CommonService.GetFaelleWithAuffaelligkeitenAtKB(basisdaten.BETfaelleGesamt);
+            basisdaten.BETfaelleAuffaelligkeiten = CommonService.GetFaelleWithAuffaelligkeitenAtEQ(basisdaten.BETfaelleGesamt);
 
             #endregion
 
@@ -1011,7 +1011,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             basisdaten.BETfaelleNichtZuzuordnen = CommonService.GetDifferenceList(gesamtBetFaelle, basisdaten.BETfaelleGesamt);
 
-            basisdaten.BETfaelleAuffaelligkeiten = CommonService.GetFaelleWithAuffaelligkeitenAtKB(basisdaten.BETfaelleGesamt);
+            basisdaten.BETfaelleAuffaelligkeiten = CommonService.GetFaelleWithAuffaelligkeitenAtEQ(basisdaten.BETfaelleGesamt);
 
             #endregion
 

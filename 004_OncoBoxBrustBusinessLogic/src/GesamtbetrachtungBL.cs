@@ -48,28 +48,27 @@ namespace OncoBoxBrust.BusinessLogic
         }
 
         /// <summary>
-        /// The year is read once, when the class is first touched, so a Kennzahlenjahr changed
-        /// afterwards leaves this label showing the old year until the application restarts.
+        /// The labels are built from the current GeneralInformation whenever they are read.
         /// </summary>
-        public static string davonInnerhalbDesGewaehltenKennzahlenjahres = string.Format("{0} {1}", MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonInnerhalbDesGewaehltenKennzahlenjahres, ApplicationDataDTO.GeneralInformation.Kennzahlenjahr);
-        public static string davonAusserhalbDesGewaehltenKennzahlenjahres = string.Format("{0} {1}", MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonAusserhalbDesGewaehltenKennzahlenjahres, ApplicationDataDTO.GeneralInformation.Kennzahlenjahr);
+        public static string davonInnerhalbDesGewaehltenKennzahlenjahres => string.Format("{0} {1}", MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonInnerhalbDesGewaehltenKennzahlenjahres, ApplicationDataDTO.GeneralInformation.Kennzahlenjahr);
+        public static string davonAusserhalbDesGewaehltenKennzahlenjahres => string.Format("{0} {1}", MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonAusserhalbDesGewaehltenKennzahlenjahres, ApplicationDataDTO.GeneralInformation.Kennzahlenjahr);
         /// <summary>
         /// The format closes a bracket it never opens, so the opening bracket has to come from the
         /// resource text; editing either one alone unbalances the label.
         /// </summary>
-        public static string davonInnerhalbErgebnisqualitaet = string.Format("{0} {1} - {2})", MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonInnerhalbErgebnisqualitaet, ApplicationDataDTO.GeneralInformation.StartYear2000, ApplicationDataDTO.GeneralInformation.EndYearZertgrundlage);
+        public static string davonInnerhalbErgebnisqualitaet => string.Format("{0} {1} - {2})", MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonInnerhalbErgebnisqualitaet, ApplicationDataDTO.GeneralInformation.StartYear2000, ApplicationDataDTO.GeneralInformation.EndYearZertgrundlage);
         /// <summary>
         /// Unlike the row above, no space follows the resource text, so the resource text must
         /// bring its own spacing before StartYear2000.
         /// </summary>
-        public static string davonAusserhalbErgebnisqualitaet = string.Format("{0}{1} {2}{3})", MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonAusserhalbErgebnisqualitaet, ApplicationDataDTO.GeneralInformation.StartYear2000, MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonAusserhalbErgebnisqualitaet_secondpart, ApplicationDataDTO.GeneralInformation.EndYearZertgrundlage);
+        public static string davonAusserhalbErgebnisqualitaet => string.Format("{0}{1} {2}{3})", MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonAusserhalbErgebnisqualitaet, ApplicationDataDTO.GeneralInformation.StartYear2000, MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_davonAusserhalbErgebnisqualitaet_secondpart, ApplicationDataDTO.GeneralInformation.EndYearZertgrundlage);
 
         /// <summary>
         /// Clickable text rows.
         /// Has to be in the correct order.
         /// Last 4 values are renamed.
         /// </summary>
-        public static List<string> ClickRowNames = new List<string>()
+        public static List<string> ClickRowNames => new List<string>()
         {
             MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_AnzahlPatienten,
             MyResources.GesamtbetrachtungXMLForm.GesamtbetrachtungXMLResource.row_AnzahlFalldatensaetze,

@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraVerticalGrid;
+using MyResources.KBFallubersichtForm;
 using OfficeOpenXml;
 using OncoBoxBrust.BusinessLogic;
 using OncoBoxBrust.Forms;
@@ -128,6 +132,58 @@ namespace OncoBoxBrust.Tests
                 GridView matrix = View(form, "gridControlMatrix");
                 Assert.Equal(new[] { "2024" }, Rows(matrix, "JahrErstdiagnose"));
                 Assert.Equal("X", matrix.GetRowCellValue(0, "AnzahlPrimaerfaelle"));
+            }
+        }
+
+        /// <summary>A second load with another year, as after "Zurück zur Auswahl".</summary>
+        [Fact]
+        public void GesamtbetrachtungRowsAndTheirListsFollowTheLoadedYear()
+        {
+            foreach (int year in new[] { 2024, 2023 })
+            {
+                ApplicationDataDTO.GeneralInformation.Kennzahlenjahr = year;
+                new DispatcherAuswahl().ComputeGesamtbetrachtung();
+                GesamtbetrachtungUpperModel row = new GesamtbetrachtungService().GetGesamtbetrachtungUpperPartDataSource().Single(r => r.Fallart == "PFIK");
+                string label = row.TextFirstColumnHeader.Trim();
+                Assert.EndsWith(year.ToString(), label);
+                Assert.Contains(label, ConstantsGesamtbetrachtung.ClickRowNames);
+                Assert.Equal(row.Anzahl, new GesamtbetrachtungService().GetPatientNamesDTO(label, nameof(row.Anzahl)).PatientIDFallnummerList.Count.ToString());
+            }
+        }
+
+        /// <summary>The test file's BET case F1008 has a KB error only, F1007 an EQ error.</summary>
+        [Fact]
+        public void MatrixFallubersichtCountsOnlyMatrixErrorsSoASubRowNeverExceedsItsParent()
+        {
+            using (var form = Open(new MatrixFallubersichtXtraForm()))
+            {
+                GridView view = View(form, "gridControlFallubersichtMatrix");
+                List<string> texts = Rows(view, "PrimaerfaelleMammakarzinomText").Select(t => t.Trim()).ToList();
+                Func<string, int> auffaelligkeiten = text => int.Parse(Rows(view, "Auffaelligkeiten")[texts.IndexOf(text)]);
+                Assert.True(auffaelligkeiten(KBFallubersichtResource.row_MitBet) <= auffaelligkeiten(KBFallubersichtResource.row_OperiertePrimaerfaelle));
+                Assert.True(auffaelligkeiten(KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter) <= auffaelligkeiten(KBFallubersichtResource.row_Primaerfaelle));
+            }
+        }
+
+        [Fact]
+        public void KennzahlenbogenGreysExactlyTheCellsAnUpperRowHasNoValueFor()
+        {
+            using (var form = Open(new KBKennzahlenbogenXtraForm()))
+            {
+                GridView view = View(form, "gridControlKBofficial");
+                for (int row = 0; row < view.DataRowCount; row++)
+                {
+                    var model = (KennzahlenbogenModel)view.GetRow(row);
+                    foreach (string field in new[] { nameof(KennzahlenbogenModel.Zaehler), nameof(KennzahlenbogenModel.Nenner) })
+                    {
+                        var e = (RowCellStyleEventArgs)Activator.CreateInstance(typeof(RowCellStyleEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null,
+                            new object[] { row, view.Columns[field], new AppearanceObject() }, null);
+                        new LayoutUtilities().ColorBackgroundCellsToGrayAtKB(ApplicationDataDTO.KennzahlenbogenFilteredDTO.KennzahlenbogenDataSource, e);
+                        bool empty = model.KennzahlType == ConstantsKB.KennzahlType.NotComputed.ToDescription()
+                            || (field == nameof(KennzahlenbogenModel.Nenner) && model.KennzahlType == ConstantsKB.KennzahlType.OnlyAnzahl.ToDescription());
+                        Assert.True(empty == (e.Appearance.BackColor == Color.Gray), model.Nr + " " + field);
+                    }
+                }
             }
         }
 
