@@ -4,6 +4,7 @@ DIR=$(cd "$(dirname "$0")" && pwd)
 EXE="$DIR/003_OncoBoxBrust/bin/Release/net48/OncoBoxBrust.exe"
 [ -f "$EXE" ] || dotnet build "$DIR/OncoBoxBrust.sln" -c Release -v q || exit 1
 export MONO_IOMAP=all
+export PATH="$DIR/stubs/explorer:$PATH"
 if [ -z "$DISPLAY" ]; then
     exec xvfb-run -a mono "$EXE" "$@"
 fi

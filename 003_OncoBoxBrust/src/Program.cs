@@ -38,7 +38,8 @@ namespace OncoBoxBrust
             RTUtils.TraceError(e.Exception);
             DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(MainResource.globalExceptionMessage, e.Exception.HResult, e.Exception.Message),
                 "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            Application.Exit();
+            // Application.Exit would end only the loop of a dialog shown with ShowDialog under Mono.
+            Environment.Exit(1);
         }
     }
 }
