@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using OncoBoxBrust.BusinessLogic;
 using OncoBoxBrust.Forms;
 using Xunit;
 
@@ -105,6 +106,29 @@ namespace OncoBoxBrust.Tests
             {
                 main.Dispose();
                 auswahl.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AStartWithAnUnlistedCentreOrYearOpensTheSelectionWithThatStepLeftToTheUser()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Brust_Test.xml");
+            try
+            {
+                foreach (var start in new[] { Tuple.Create("999", Year, "-"), Tuple.Create("NRW-902", 2020, "NRW-902") })
+                {
+                    ApplicationDataDTO.CommandLineData = new CommandLineData { RegNr = start.Item1, KennzahlenJahr = start.Item2, XMLFilePath = path };
+                    using (AuswahlXtraForm auswahl = new AuswahlXtraForm())
+                    {
+                        Assert.Equal(start.Item3, Field<ComboBoxEdit>(auswahl, "cmbRegNr").SelectedItem);
+                        Assert.Equal("-", Field<ComboBoxEdit>(auswahl, "cmbKennzahlenjahrAuditjahr").SelectedItem);
+                        Assert.Equal("", Field<TextEdit>(auswahl, "txtXmlFileName").Text);
+                    }
+                }
+            }
+            finally
+            {
+                ApplicationDataDTO.CommandLineData = null;
             }
         }
     }

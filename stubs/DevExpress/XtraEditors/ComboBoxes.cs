@@ -34,6 +34,17 @@ namespace DevExpress.XtraEditors
 
         public ComboBoxProperties Properties { get; }
 
+        /// <summary>A value that is not among the items leaves the selection as it is.</summary>
+        public new object SelectedItem
+        {
+            get { return base.SelectedItem; }
+            set
+            {
+                if (value == null || Items.Contains(value))
+                    base.SelectedItem = value;
+            }
+        }
+
         internal void Quietly(Action action)
         {
             _quiet = true;

@@ -162,6 +162,14 @@ namespace DevExpress.XtraGrid
             View?.RaiseMouseMove(e);
         }
 
+        /// <summary>The right button on a selected cell keeps the selection.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (e.Button != MouseButtons.Right || hit.Type != DataGridViewHitTestType.Cell || !this[hit.ColumnIndex, hit.RowIndex].Selected)
+                base.OnMouseDown(e);
+        }
+
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);

@@ -228,7 +228,12 @@ namespace DevExpress.XtraLayout
                 {
                     r = new Rectangle(area.X + item.Location.X, area.Y + item.Location.Y, item.Size.Width, item.Size.Height);
                     if (item.Location.X + item.Size.Width >= designed.Width && (item.MaxSize.Width == 0 || item.MaxSize.Width > r.Width))
-                        r.Width = Math.Max(0, r.Width + dx);
+                    {
+                        // Narrower than designed: no narrower than its MinSize (80 px without one), moved left to stay inside.
+                        int width = Math.Max(r.Width + dx, Math.Min(r.Width, item.MinSize.Width > 0 ? item.MinSize.Width : 80));
+                        r.X -= width - r.Width - dx;
+                        r.Width = width;
+                    }
                     if (item.Location.Y + item.Size.Height >= designed.Height && (item.MaxSize.Height == 0 || item.MaxSize.Height > r.Height))
                         r.Height = Math.Max(0, r.Height + dy);
                 }
