@@ -24,7 +24,7 @@ namespace OncoBoxBrustCom
         /// This works the same as OpenAppWithXmlString, and the string is stored as the XML file
         /// path.
         /// </summary>
-        public void OpenAppWithXmlPath(string RegNr, string year, string xmlString, [MarshalAs(UnmanagedType.FunctionPtr)] Int32 theCallbackPointer)
+        public void OpenAppWithXmlPath(string RegNr, string year, string xmlString, [MarshalAs(UnmanagedType.I4)] Int32 theCallbackPointer)
         {
             AddDataToCommandLineDataDTO(RegNr, year, xmlString, theCallbackPointer);
             StartOncoBox();
