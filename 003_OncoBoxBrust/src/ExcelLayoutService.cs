@@ -20,7 +20,7 @@ namespace OncoBoxBrust
                 {
                     // The template is copied first so ExcelService fills the copy in place and the
                     // template itself stays unchanged.
-                    File.Copy(Paths.EB_brust_ZertgrundlageTemplate_DE, newExcelFilename);
+                    File.Copy(Paths.EB_brust_ZertgrundlageTemplate_DE, newExcelFilename, true);
                     ExcelService aExcelService = new ExcelService();
                     // Only the German export takes the export type.
                     aExcelService.ExportZertgrundlageDE(newExcelFilename, aZertExportType);
@@ -40,7 +40,7 @@ namespace OncoBoxBrust
                 string newExcelFilename = GetFileNameFromDialog();
                 if(!Utils.isValueEmpty(newExcelFilename))
                 {
-                    File.Copy(Paths.EB_brust_ZertgrundlageTemplate_EN, newExcelFilename);
+                    File.Copy(Paths.EB_brust_ZertgrundlageTemplate_EN, newExcelFilename, true);
                     ExcelService aExcelService = new ExcelService();
                     aExcelService.ExportZertgrundlageEN(newExcelFilename);
                     OpenGeneratedFile(newExcelFilename);
@@ -71,7 +71,7 @@ namespace OncoBoxBrust
                 aNewExcelFilename = filedialogService.SaveExcelFileDialog(aNewExcelFilename);
                 if (!Utils.isValueEmpty(aNewExcelFilename))
                 {
-                    File.Copy(Paths.Basisdaten_Filter_Template, aNewExcelFilename);
+                    File.Copy(Paths.Basisdaten_Filter_Template, aNewExcelFilename, true);
                     aExcelService.ExportBasisdatenKB(aNewExcelFilename);
                     OpenGeneratedFile(aNewExcelFilename);
                 }
@@ -94,7 +94,7 @@ namespace OncoBoxBrust
                 aNewExcelFilename = filedialogService.SaveExcelFileDialog(aNewExcelFilename);
                 if (!Utils.isValueEmpty(aNewExcelFilename))
                 {
-                    File.Copy(Paths.Auffaelligkeiten_Filter_Template, aNewExcelFilename);
+                    File.Copy(Paths.Auffaelligkeiten_Filter_Template, aNewExcelFilename, true);
                     aExcelService.ExportAuffaeligkeitenKB(aNewExcelFilename);
                     OpenGeneratedFile(aNewExcelFilename);
                 }
@@ -115,7 +115,7 @@ namespace OncoBoxBrust
                 aNewExcelFilename = filedialogService.SaveExcelFileDialog(aNewExcelFilename);
                 if (!Utils.isValueEmpty(aNewExcelFilename))
                 {
-                    File.Copy(Paths.Kennzahlenbogen_Filter_Template, aNewExcelFilename);
+                    File.Copy(Paths.Kennzahlenbogen_Filter_Template, aNewExcelFilename, true);
                     aExcelService.ExportKennzahlenbogenKB(aNewExcelFilename);
                     OpenGeneratedFile(aNewExcelFilename);
                 }
@@ -137,7 +137,7 @@ namespace OncoBoxBrust
                 if (!Utils.isValueEmpty(aNewExcelFilename))
                 {
                     // KB and EQ base-data exports share one template.
-                    File.Copy(Paths.Basisdaten_Filter_Template, aNewExcelFilename);
+                    File.Copy(Paths.Basisdaten_Filter_Template, aNewExcelFilename, true);
                     aExcelService.ExportBasisdatenEQ(aNewExcelFilename);
                     OpenGeneratedFile(aNewExcelFilename);
                 }
@@ -158,7 +158,7 @@ namespace OncoBoxBrust
                 aNewExcelFilename = filedialogService.SaveExcelFileDialog(aNewExcelFilename);
                 if (!Utils.isValueEmpty(aNewExcelFilename))
                 {
-                    File.Copy(Paths.Auffaelligkeiten_Filter_Template, aNewExcelFilename);
+                    File.Copy(Paths.Auffaelligkeiten_Filter_Template, aNewExcelFilename, true);
                     aExcelService.ExportAuffaelligkeitenEQ(aNewExcelFilename);
                     OpenGeneratedFile(aNewExcelFilename);
                 }
@@ -179,7 +179,7 @@ namespace OncoBoxBrust
                 aNewExcelFilename = filedialogService.SaveExcelFileDialog(aNewExcelFilename);
                 if (!Utils.isValueEmpty(aNewExcelFilename))
                 {
-                    File.Copy(Paths.Matrix_Filter_Template, aNewExcelFilename);
+                    File.Copy(Paths.Matrix_Filter_Template, aNewExcelFilename, true);
                     aExcelService.ExportMatrixEQ(aNewExcelFilename);
                     OpenGeneratedFile(aNewExcelFilename);
                 }
@@ -203,7 +203,7 @@ namespace OncoBoxBrust
                 aNewExcelFilename = filedialogService.SaveExcelFileDialog(aNewExcelFilename);
                 if (!Utils.isValueEmpty(aNewExcelFilename))
                 {
-                    File.Copy(Paths.KaplanMeier_Filter_Template, aNewExcelFilename);
+                    File.Copy(Paths.KaplanMeier_Filter_Template, aNewExcelFilename, true);
                     aExcelService.ExportKaplanMeier(aNewExcelFilename,memoryStreamDFS,memoryStreamOAS);
                     OpenGeneratedFile(aNewExcelFilename);
                 }

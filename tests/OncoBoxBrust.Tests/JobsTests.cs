@@ -120,6 +120,19 @@ namespace OncoBoxBrust.Tests
         }
 
         [Fact]
+        public void AnExportReplacesTheFileChosenInTheSaveDialog()
+        {
+            string path = TempFile(".xlsx");
+            File.WriteAllText(path, "old");
+            using (MainXtraForm main = OpenMain("checkButtonKB"))
+            using (WindowsTests.AnswerDialogs(path))
+                Record.Exception(() => Click(Field<SimpleButton>(main, "simpleButtonExportKennzahlenbogen_atKB")));
+            using (var package = new ExcelPackage(new FileInfo(path)))
+                Assert.NotNull(package.Workbook.Worksheets["Kennzahlenbogen_(KB)"]);
+            File.Delete(path);
+        }
+
+        [Fact]
         public void TheAnonymisedExportHoldsPseudonymsAndPassesTheSchema()
         {
             string path = TempFile(".xml");

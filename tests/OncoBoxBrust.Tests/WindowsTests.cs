@@ -236,20 +236,27 @@ namespace OncoBoxBrust.Tests
         }
 
         /// <summary>
-        /// While a modal loop runs, types the path into the save dialog and confirms it, and
-        /// closes the closing notice.
+        /// While a modal loop runs, types the path into the save dialog and confirms it, confirms
+        /// replacing an existing file, and closes the closing notice.
         /// </summary>
         internal static IDisposable AnswerDialogs(string path)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                var forms = Application.OpenForms.Cast<Form>().ToList();
+                foreach (Form open in forms)
                 {
-                    if (open.GetType().Name == "DialogForm")
+                    // Mono asks whether to replace an existing file in a message box titled "Save".
+                    if (open.Text == "Save")
+                    {
+                        open.BeginInvoke((Action)All(open).OfType<Button>().First(b => b.Text == "OK").PerformClick);
+                    }
+                    else if (open.GetType().Name == "DialogForm" && !forms.Any(f => f.Text == "Save"))
                     {
                         All(open).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-                        All(open).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                        // Clicked after this tick, so that the next tick can answer that question.
+                        open.BeginInvoke((Action)All(open).OfType<Button>().First(b => b.Text == "Save").PerformClick);
                     }
                     else if (open.Text == "Fertig!")
                     {
