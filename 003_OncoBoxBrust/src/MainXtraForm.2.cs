@@ -531,6 +531,8 @@ namespace OncoBoxBrust
 
         private bool isFormActive(string formName)
         {
+            if (_MyMdiManager.SelectedPage == null)
+                return false;
             Form selectedMdiChild = _MyMdiManager.SelectedPage.MdiChild;
             if (selectedMdiChild.Name == formName)
             {

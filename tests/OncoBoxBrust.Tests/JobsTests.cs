@@ -91,6 +91,19 @@ namespace OncoBoxBrust.Tests
             File.Delete(valuesFile);
         }
 
+        [Fact]
+        public void KaplanMeierRefreshWithEveryWindowClosedLeavesTheMainWindowUsable()
+        {
+            using (MainXtraForm main = OpenMain("KM"))
+            {
+                foreach (Form child in main.MdiChildren)
+                    child.Close();
+                Application.DoEvents();
+
+                Assert.Null(Record.Exception(() => Click(Field<SimpleButton>(main, "btnErgebnisseAktualisierenKM"))));
+            }
+        }
+
         [Theory]
         [InlineData("checkButtonFallubersichtKB", "simpleButtonExportBasisdaten_atKB", "basisdaten_filter.xlsx", "Basisdaten")]
         [InlineData("checkButtonFehlerlisteKB", "simpleButtonExportAuffaeligkeiten_atKB", "auffaelligkeiten_filter.xlsx", "Liste Auffälligkeiten")]
