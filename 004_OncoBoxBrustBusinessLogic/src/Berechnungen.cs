@@ -145,12 +145,14 @@ namespace OncoBoxBrust.BusinessLogic
 
         private bool AreAllConditionsTrueStrahlentherapieTherapiezeitpunktNotN(DSPatientBrust.FallRow f)
         {
-            // A case with no radiotherapy rows returns false here, so it can never be ONN.
+            // A case with no radiotherapy rows returns true here, as no row has time "N".
             bool b = false;
             // The empty string is listed so that rows with no therapy time still count as allowed.
             List<string> valList = new List<string> { "O", "A", "I", "S", string.Empty };
             int count = f.GetStrahlentherapieRows().Count();
-            if (count > 0)
+            if (count == 0)
+                b = true;
+            else
             {
                 if (f.GetStrahlentherapieRows().All(pat => valList.Contains(pat.TherapiezeitpunktStrahlentherapie) ||
                 (pat.TherapiezeitpunktStrahlentherapie == "N" && Utils.isValueEmpty(pat.DatumBeginnStrahlentherapie))
@@ -161,12 +163,13 @@ namespace OncoBoxBrust.BusinessLogic
 
         private bool AreAllConditionsSystemischeTherapieTherapiezeitpunktNotN(DSPatientBrust.FallRow f)
         {
-            // As with radiotherapy, a case with no systemic therapy rows returns false and is
-            // never ONN.
+            // As with radiotherapy, a case with no systemic therapy rows returns true.
             bool b = false;
             List<string> valList = new List<string> { "O", "A", "I", "S", string.Empty };
             int count = f.GetSystemischeTherapieRows().Count();
-            if (count > 0)
+            if (count == 0)
+                b = true;
+            else
             {
                 if (f.GetSystemischeTherapieRows().All(pat => valList.Contains(pat.Therapiezeitpunkt) ||
                 (pat.Therapiezeitpunkt == "N" && Utils.isValueEmpty(pat.DatumBeginnTherapie))

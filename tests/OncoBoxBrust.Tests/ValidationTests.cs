@@ -38,7 +38,7 @@ namespace OncoBoxBrust.Tests
         [InlineData("F1012", "KMCa", "TumordiagnoseICD10", "C18.0")]
         [InlineData("F1013", "W", "Primaertumor", "R")]
         [InlineData("F1014", "NZF", "Zentrumsfall", "NZF")]
-        [InlineData("F1015", "KPF", null, "")]
+        [InlineData("F1017", "KPF", null, "")]
         public void FirstValidationGivesTheCaseItsCategoryFlagsAndErrorRows(string fallNummer, string fallart, string feldKey, string eintrag)
         {
             var f = Load(fallNummer);
@@ -62,6 +62,13 @@ namespace OncoBoxBrust.Tests
                 Assert.Equal("ONV", p.PrimaerFallart);
                 Assert.Equal("PFIK", p.FallKJInnerAusserStatus);
             }
+        }
+
+        [Fact]
+        public void AnOperatedCaseWithNoRadiotherapyRowsIsOperatedWithoutNeoadjuvantTherapy()
+        {
+            var p = Load("F1015").GetPropertiesRows().First();
+            Assert.Equal(new[] { "ONN", "PFIK" }, new[] { p.PrimaerFallart, p.FallKJInnerAusserStatus });
         }
 
         [Theory]
