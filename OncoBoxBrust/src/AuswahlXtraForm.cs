@@ -29,7 +29,7 @@ namespace OncoBoxBrust
         private List<ZentrumInfoDTO> _zentrumInfoList = new List<ZentrumInfoDTO>();
         private Dictionary<int, string> _kennzahlenjahrItems = new Dictionary<int, string>();
         private ZentrumInfoDTO _ZentrumInfoSelected = new ZentrumInfoDTO();
-        private int _SelectedKennzahlenYear = 0;
+        private int _SelectedKennzahlenYearIndex = 0;
 
         #endregion Fields
 
@@ -277,19 +277,19 @@ namespace OncoBoxBrust
             }
             // Restores by index rather than by text, because the item texts are localized and
             // change with the language. This assumes the rebuilt list has the same order.
-            cmbKennzahlenjahrAuditjahr.SelectedIndex = _SelectedKennzahlenYear;
+            cmbKennzahlenjahrAuditjahr.SelectedIndex = _SelectedKennzahlenYearIndex;
         }
 
         private void cmbKennzahlenjahrAuditjahr_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // This is a combo index, not a year. Index 0 is the "-" placeholder.
-            _SelectedKennzahlenYear = cmbKennzahlenjahrAuditjahr.SelectedIndex;
-            if (_SelectedKennzahlenYear != 0)
+            // Index 0 is the "-" placeholder.
+            _SelectedKennzahlenYearIndex = cmbKennzahlenjahrAuditjahr.SelectedIndex;
+            if (_SelectedKennzahlenYearIndex != 0)
             {
                 layoutControlSchritt3.Visibility = LayoutVisibility.Always;
                 layoutControlSchritt4.Visibility = LayoutVisibility.Always;
             }
-            else if (_SelectedKennzahlenYear == 0)
+            else if (_SelectedKennzahlenYearIndex == 0)
             {
                 txtXmlFileName.Text = string.Empty;
                 layoutControlSchritt3.Visibility = LayoutVisibility.Never;

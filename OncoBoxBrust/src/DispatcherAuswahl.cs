@@ -66,16 +66,16 @@ namespace OncoBoxBrust
 
         public DSPatientBrust FillPatientDatasetWithPatientData(string anXmlFilename)
         {
-            var result = new DSPatientBrust();
-            var result2 = new DSPatientBrust();
+            var loadedDataset = new DSPatientBrust();
+            var orderedDataset = new DSPatientBrust();
             var xmlService = new XmlService();
-            result = xmlService.LoadDataFromXmlIntoDataset(anXmlFilename);
+            loadedDataset = xmlService.LoadDataFromXmlIntoDataset(anXmlFilename);
             // The loaded dataset is disposed once OrderFollowUpsInDataset has produced the dataset
             // that is returned.
-            result2 = xmlService.OrderFollowUpsInDataset(result);
+            orderedDataset = xmlService.OrderFollowUpsInDataset(loadedDataset);
 
-            result.Dispose();
-            return result2;
+            loadedDataset.Dispose();
+            return orderedDataset;
         }
         #endregion Load & validate XML
         /// <summary>

@@ -223,7 +223,7 @@ namespace OncoBoxBrust
         public string SetDefaultFileName(string staticName)
         {
             string verifyTmpRegNr = VerifyRegNr(ApplicationDataDTO.GeneralInformation.RegNr);
-            int nextFaNr = ApplicationDataDTO.GeneralInformation.Kennzahlenjahr + 1;
+            int auditjahr = ApplicationDataDTO.GeneralInformation.Kennzahlenjahr + 1;
             string estimatedNumbersRegNr = GetNumbersFromRegNr(verifyTmpRegNr);
             // When no three-digit run is found, the whole checked RegNr is used as is.
             string RegNr = estimatedNumbersRegNr != string.Empty ? estimatedNumbersRegNr : verifyTmpRegNr;
@@ -235,7 +235,7 @@ namespace OncoBoxBrust
             // The check is case-sensitive: only an upper-case "NRW" selects "nrw", anything else
             // gives "bz".
             string prefixRegNr = verifyTmpRegNr.Contains("NRW") ? "nrw" : "bz";
-            string aNewExcelFilename = string.Format("{0}-{1}-{2}_{3} {4}", prefixRegNr, RegNr, nextFaNr, staticName, exportDateTime);
+            string aNewExcelFilename = string.Format("{0}-{1}-{2}_{3} {4}", prefixRegNr, RegNr, auditjahr, staticName, exportDateTime);
 
             return aNewExcelFilename;
         }

@@ -340,20 +340,16 @@ namespace OncoBoxBrust
             FormUtilities.CloseWaitFormAndSetDefaultCursor();
         }
 
-        /// <summary>
-        /// The matrix is computed from the EQ filter selection, even though the local variable
-        /// carries the KB name.
-        /// </summary>
         private void ComputeMatrixEQBasedOnFilter()
         {
             FormUtilities.OpenWaitFormAndSetWaitCursor(this);
 
-            FilterKBEQSelectionDTO currentFilterSelectionFilterKB = this.GetCurrentFilterSelectionFilterEQ();
+            FilterKBEQSelectionDTO currentFilterSelectionFilterEQ = this.GetCurrentFilterSelectionFilterEQ();
 
             MatrixService matrixService = new MatrixService();
             // The result replaces the stored filtered matrix, which later export calls read from
             // ApplicationDataDTO.
-            ApplicationDataDTO.MatrixFilteredDTO = matrixService.GetFilteredMatrixDTO(currentFilterSelectionFilterKB);
+            ApplicationDataDTO.MatrixFilteredDTO = matrixService.GetFilteredMatrixDTO(currentFilterSelectionFilterEQ);
 
 
             FormUtilities.CloseWaitFormAndSetDefaultCursor();

@@ -586,8 +586,8 @@ namespace OncoBoxBrust
                 }
                 else if (Utils.IsENCulture())
                 {
-                    ExcelLayoutService bulkcopyExcel = new ExcelLayoutService();
-                    bulkcopyExcel.ExportZertrelevanteDatenEN();
+                    ExcelLayoutService excelLayoutService = new ExcelLayoutService();
+                    excelLayoutService.ExportZertrelevanteDatenEN();
                 }
             }
             finally

@@ -255,16 +255,16 @@ namespace OncoBoxBrust
                 .Elements("Patient")
                 .Elements("Fall")
                 .Elements("Tumorkonferenz")
-                .ForEach(fall =>
+                .ForEach(tumorkonferenz =>
                 {
                     // Each Tumorkonferenz element under a case becomes one row. Its case is found
                     // through the sibling Fallinfos/FallNummer.
-                    string fallId = fall.Parent.Element("Fallinfos").Elements("FallNummer").FirstOrDefault().Value.RemoveWhitespace();
+                    string fallId = tumorkonferenz.Parent.Element("Fallinfos").Elements("FallNummer").FirstOrDefault().Value.RemoveWhitespace();
 
                     dsPat.Tumorkonferenz.AddTumorkonferenzRow(
                       fallAndOtherTablesConnectionsList[fallId],
-                      FormatDateFromXML(fall.Element("TKDatum")),
-                      CStrErr(fall.Element("TKZeitpunkt").Value.RemoveWhitespace().ToUpper())
+                      FormatDateFromXML(tumorkonferenz.Element("TKDatum")),
+                      CStrErr(tumorkonferenz.Element("TKZeitpunkt").Value.RemoveWhitespace().ToUpper())
                     );
                 });
         }

@@ -121,12 +121,12 @@ namespace OncoBoxBrust.Forms
             this.Cursor = Cursors.Default;
             GridView view = (GridView)sender;
             GridHitInfo hitInfo = view.CalcHitInfo(e.X, e.Y);
-            string tmpColName = hitInfo.Column == null ? "N/A" : hitInfo.Column.FieldName;
+            string focusedColumnName = hitInfo.Column == null ? "N/A" : hitInfo.Column.FieldName;
 
-            foreach (string tmpCol in colList)
+            foreach (string colName in colList)
                 if ((hitInfo.InRow || hitInfo.InRowCell))
                 {
-                    if (tmpColName == tmpCol)
+                    if (focusedColumnName == colName)
                     {
                         this.Cursor = Cursors.Hand;
                     }

@@ -80,11 +80,11 @@ namespace OncoBoxBrust.Forms
         private void gridViewKBofficial_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
 
-            var tmp = new LayoutUtilities();
+            var layoutUtilities = new LayoutUtilities();
             // Only the official grid gets the gray pass, and it runs before the data-quality
             // colouring. It checks the full filtered list, not just this grid's rows.
-            tmp.ColorBackgroundCellsToGrayAtKB(ApplicationDataDTO.KennzahlenbogenFilteredDTO.KennzahlenbogenDataSource, e);
-            tmp.ColorCellsBasedOnDatenqualitaetBeiKB(sender, e);
+            layoutUtilities.ColorBackgroundCellsToGrayAtKB(ApplicationDataDTO.KennzahlenbogenFilteredDTO.KennzahlenbogenDataSource, e);
+            layoutUtilities.ColorCellsBasedOnDatenqualitaetBeiKB(sender, e);
         }
 
         private void gridViewKBofficial_RowCellClick(object sender, RowCellClickEventArgs e)
@@ -99,8 +99,8 @@ namespace OncoBoxBrust.Forms
 
         private void gridViewKBNotOfficialFromOncoBoxBrust_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            var tmp = new LayoutUtilities();
-            tmp.ColorCellsBasedOnDatenqualitaetBeiKB(sender, e);
+            var layoutUtilities = new LayoutUtilities();
+            layoutUtilities.ColorCellsBasedOnDatenqualitaetBeiKB(sender, e);
 
         }
 

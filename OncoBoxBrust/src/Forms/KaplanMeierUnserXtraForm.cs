@@ -59,9 +59,9 @@ namespace OncoBoxBrust.Forms
             gridControlKMrausOAS.DataSource = _kmServ.GetKMrausfallenOASDatasource(aKaplanMeierDTO);
             LayoutUtilities.SetGridViewPropertiesForInformationDarstellung(gridViewKMrausOAS);
             CreateKaplanMeierUnserOASWithDevexpressChart(aKaplanMeierDTO);
-            LayoutUtilities upt = new LayoutUtilities();
-            upt.AddCopyAndSendIDsFunctionalityToGrid(gridViewKMrausDFS);
-            upt.AddCopyAndSendIDsFunctionalityToGrid(gridViewKMrausOAS);
+            LayoutUtilities layoutUtilities = new LayoutUtilities();
+            layoutUtilities.AddCopyAndSendIDsFunctionalityToGrid(gridViewKMrausDFS);
+            layoutUtilities.AddCopyAndSendIDsFunctionalityToGrid(gridViewKMrausOAS);
             // The testing export button stays in the layout but is never shown, so
             // btnExportKMValues_Click is only reachable if this is changed.
             layoutControlItemBtnExportKMWerteTestierung.Visibility = LayoutVisibility.Never;
