@@ -414,13 +414,12 @@ namespace OncoBoxBrust
                 int theLastRow = view.RowCount - 1;
                 if (e.Column.FieldName == PropertyUtils.GetPropertyName<MatrixModel>(r => r.FollowUpQuote))
                 {
-                    int theStartYear = aEndYear; 
-                    // The start year equals aEndYear, so R rows whose first-diagnosis year is 2 to
-                    // 4 years back get a red border. With aEndYear 2023 these are 2019, 2020 and
+                    // R rows whose first-diagnosis year is 2 to 4 years before aEndYear get a red
+                    // border. With aEndYear 2023 these are 2019, 2020 and
                     // 2021. The last row is always framed, whatever its type. Other cells leave
                     // Handled false and keep default drawing.
-                    if ((rowType == "R" && (jahrDerErstdiagnose == (theStartYear-4) || jahrDerErstdiagnose == (theStartYear-3) ||
-                         jahrDerErstdiagnose == (theStartYear-2) ))
+                    if ((rowType == "R" && (jahrDerErstdiagnose == (aEndYear-4) || jahrDerErstdiagnose == (aEndYear-3) ||
+                         jahrDerErstdiagnose == (aEndYear-2) ))
                         || e.RowHandle == theLastRow)
                     {
                         // Same order as the gray border: content first, then the red frame, then

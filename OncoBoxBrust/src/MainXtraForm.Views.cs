@@ -39,7 +39,7 @@ namespace OncoBoxBrust
         #region Gesamtbetrachtung
         private void checkButtonGesamtbetrachtungXML_Click(object sender, EventArgs e)
         {
-            ((BaseLayoutItem)layoutControlItemFilter_AtMatrix).Visibility = LayoutVisibility.Never;
+            layoutControlItemFilter_AtMatrix.Visibility = LayoutVisibility.Never;
 
             OpenGesamtbetrachtungXMLForm();
         }

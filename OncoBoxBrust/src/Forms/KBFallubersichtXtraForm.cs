@@ -168,11 +168,10 @@ namespace OncoBoxBrust.Forms
 
                     BasisdatenKBService _BasisdatenKBService = new BasisdatenKBService();
 
-                    string aTextColumn_Name = aTextColumnName;
                     // The row's label cell and the clicked column's field name together select
                     // which patients are listed. For example, the label of a case row combined
                     // with "T2" gives that row's T2 count.
-                    string aTextColumn_Cell_Value = view.GetRowCellValue(view.FocusedRowHandle, aTextColumn_Name).ToString().Trim();
+                    string aTextColumn_Cell_Value = view.GetRowCellValue(view.FocusedRowHandle, aTextColumnName).ToString().Trim();
                     // If the click hit no column, "N/A" is passed as the field name.
                     string aNumberColumn_Name = hitInfo.Column == null ? "N/A" : hitInfo.Column.FieldName;
                     IPatientNamesDTO _IPatientNamesDTO = _BasisdatenKBService.GetPatientNamesDTO(aTextColumn_Cell_Value, aNumberColumn_Name);

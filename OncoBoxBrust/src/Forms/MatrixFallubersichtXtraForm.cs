@@ -204,10 +204,9 @@ namespace OncoBoxBrust.Forms
 
                     BasisdatenEQService basisdatenService = new BasisdatenEQService();
 
-                    String columnNameOfRowID = aTextColumnName;
                     // The row is identified by the trimmed text of its label column, so that
                     // column must hold a value in every clickable row.
-                    string rowIDOfGridView = view.GetRowCellValue(view.FocusedRowHandle, columnNameOfRowID).ToString().Trim();
+                    string rowIDOfGridView = view.GetRowCellValue(view.FocusedRowHandle, aTextColumnName).ToString().Trim();
                     // "N/A" is sent when the hit carries no column.
                     string focusedColumn = info.Column == null ? "N/A" : info.Column.FieldName;
 
