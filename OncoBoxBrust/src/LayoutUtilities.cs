@@ -333,7 +333,7 @@ namespace OncoBoxBrust
                     var columns_name_RL = new List<string> { "Tis", "T1", "T2", "T3", "T4", "Nplus", "M1", "NichtZuzuordnen", "PosttherapeutischNichtTumorfrei", "FollowUpVomKrebsregister", "FollowUpVomZentrum", "EinEregnisInSpaltenLebend", "LokalrezidivLebend", "LymphknotenrezidivLebend", "FernmetastasenLebend", "DiagnoseZweitmalignomLebend", "EinEregnisInSpaltenVerstorben", "LokalrezidivVerstorben", "LymphknotenrezidivVerstorben", "FernmetastasenVerstorben", "DiagnoseZweitmalignomVerstorben", "VerstorbenOhneEreignisFollowUp" };
                     if (columns_name_RL.Contains(e.Column.FieldName))
                     {
-                        e.Appearance.BackColor = Color.FromArgb(218, 238, 243);
+                        e.Appearance.BackColor = _OddRowColor;
                         e.Appearance.ForeColor = Color.Black;
                     }
 

@@ -42,8 +42,8 @@ namespace OncoBoxBrust
             this.spinEditKennzahlenjahrVon_atKMF1.EditValue = defaultKennzahlenjahrVon;
             this.spinEditKennzahlenjahrBis_atKMF1.EditValue = defaultKennzahlenjahrBis;
             // The age range defaults to 0 to 120, which is meant to include every patient.
-            this.spinEditAlterVon_atKMF1.EditValue = 0;
-            this.spinEditAlterBis_atKMF1.EditValue = 120;
+            this.spinEditAlterVon_atKMF1.EditValue = ConstantsForLayout.AlterBeiErstdiagnose_Default_Von;
+            this.spinEditAlterBis_atKMF1.EditValue = ConstantsForLayout.AlterBeiErstdiagnose_Default_Bis;
 
             this.chkMaennlich_atKMF1.Checked = true;
             this.chkWeiblich_atKMF1.Checked = true;
@@ -87,8 +87,8 @@ namespace OncoBoxBrust
 
             this.spinEditKennzahlenjahrVon_atKMF2.EditValue = defaultKennzahlenjahrVon;
             this.spinEditKennzahlenjahrBis_atKMF2.EditValue = defaultKennzahlenjahrBis;
-            this.spinEditAlterVon_atKMF2.EditValue = 0;
-            this.spinEditAlterBis_atKMF2.EditValue = 120;
+            this.spinEditAlterVon_atKMF2.EditValue = ConstantsForLayout.AlterBeiErstdiagnose_Default_Von;
+            this.spinEditAlterBis_atKMF2.EditValue = ConstantsForLayout.AlterBeiErstdiagnose_Default_Bis;
 
             this.chkMaennlich_atKMF2.Checked = true;
             this.chkWeiblich_atKMF2.Checked = true;

@@ -318,8 +318,8 @@ namespace OncoBoxBrust
             dateEditKennzahlenjahrBis_atEQ.Properties.MinValue = isFehlerliste ? _filterMinDate : vonYear;
             dateEditKennzahlenjahrBis_atEQ.Properties.MaxValue = bisYear;
 
-            spinEditAlterVon_atEQ.EditValue = 0;
-            spinEditAlterBis_atEQ.EditValue = 120;
+            spinEditAlterVon_atEQ.EditValue = ConstantsForLayout.AlterBeiErstdiagnose_Default_Von;
+            spinEditAlterBis_atEQ.EditValue = ConstantsForLayout.AlterBeiErstdiagnose_Default_Bis;
             chkMaennlich_atEQ.Checked = true;
             chkWeiblich_atEQ.Checked = true;
             chkKrebsvorerkrankungJa_atEQ.Checked = true;
@@ -441,8 +441,8 @@ namespace OncoBoxBrust
             dateEditBis_Kennzahlenjahrd_atKB.Properties.MinValue = isFehlerliste ? _filterMinDate : vonYear;
             dateEditBis_Kennzahlenjahrd_atKB.Properties.MaxValue = bisYear;
 
-            spinEditVon_AlterBei_atKB.EditValue = 0;
-            spinEditBis_AlterBei_atKB.EditValue = 120;
+            spinEditVon_AlterBei_atKB.EditValue = ConstantsForLayout.AlterBeiErstdiagnose_Default_Von;
+            spinEditBis_AlterBei_atKB.EditValue = ConstantsForLayout.AlterBeiErstdiagnose_Default_Bis;
             checkEditMannlich_atKB.Checked = true;
             checkEditWeiblich_atKB.Checked = true;
             checkEditJa_Krebsvorerkrankung_atKB.Checked = true;

@@ -121,7 +121,7 @@ namespace OncoBoxBrust.Forms
                 // value is 0, because new double[1] holds a single zero, so the step line falls to
                 // 0% there. When the list is empty nothing is added, and the curve is only the
                 // starting point.
-                if (kmLe.ZenzierungOderEreignis == 1) //Ereigniss is not equl to Zensierung
+                if (kmLe.ZenzierungOderEreignis == ConstantsKM.Ereignis) //Ereigniss is not equl to Zensierung
                 {
                     series.Points.Add(new SeriesPoint(kmLe.TageBisZensierungOderErignis, new double[1]));
                 }
@@ -150,7 +150,7 @@ namespace OncoBoxBrust.Forms
             if (_kmValueListDFSFilter2.Count != 0)
             {
                 KMValues kmLe = _kmValueListDFSFilter2[_kmValueListDFSFilter2.Count - 1];
-                if (kmLe.ZenzierungOderEreignis == 1) //Ereigniss is not equl to Zensierung
+                if (kmLe.ZenzierungOderEreignis == ConstantsKM.Ereignis) //Ereigniss is not equl to Zensierung
                 {
                     series2.Points.Add(new SeriesPoint(kmLe.TageBisZensierungOderErignis, new double[1]));
                 }
@@ -233,7 +233,7 @@ namespace OncoBoxBrust.Forms
             if (_kmValueListOASFilter1.Count != 0)
             {
                 KMValues kmLe = _kmValueListOASFilter1[_kmValueListOASFilter1.Count - 1];
-                if (kmLe.ZenzierungOderEreignis == 1) //Ereigniss is not equal to Zensierung
+                if (kmLe.ZenzierungOderEreignis == ConstantsKM.Ereignis) //Ereigniss is not equal to Zensierung
                 {
                     series.Points.Add(new SeriesPoint(kmLe.TageBisZensierungOderErignis, new double[1]));
                 }
@@ -262,7 +262,7 @@ namespace OncoBoxBrust.Forms
             if (_kmValueListOASFilter2.Count != 0)
             {
                 KMValues kmLe = _kmValueListOASFilter2[_kmValueListOASFilter2.Count - 1];
-                if (kmLe.ZenzierungOderEreignis == 1) //Ereigniss is not equl to Zensierung
+                if (kmLe.ZenzierungOderEreignis == ConstantsKM.Ereignis) //Ereigniss is not equl to Zensierung
                 {
                     series2.Points.Add(new SeriesPoint(kmLe.TageBisZensierungOderErignis, new double[1]));
                 }
@@ -339,7 +339,7 @@ namespace OncoBoxBrust.Forms
             // length of 30.4368 days. For example, 6 months lands at 182.62 days and 144 months at
             // 4382.90 days. A change to the day unit of TageBisZensierungOderErignis must change
             // this factor too.
-            diagram.AxisX.CustomLabels[labelIndex].AxisValue = months * 30.4368;//2. Wert +2
+            diagram.AxisX.CustomLabels[labelIndex].AxisValue = months * ConstantsKM.oneMonthInDays;//2. Wert +2
         }
 
         #region Evenst
