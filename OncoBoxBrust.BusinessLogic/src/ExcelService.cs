@@ -499,15 +499,15 @@ namespace OncoBoxBrust.BusinessLogic
 
             // The AddSelectedFaelleToBindingList call fills the given binding list and its result
             // is what gets written; the binding lists declared above serve only as targets.
-            var nplusMnatZwoList = CommonService.AddSelectedFaelleToBindingList(onnFaelleList, CommonService.GetPatientsWithONN(primaerfaelleGesamtList));
-            var onvmnatZweiList = CommonService.AddSelectedFaelleToBindingList(onvFaelleList, CommonService.GetPatientsWithONV(primaerfaelleGesamtList));
-            var nonmnatZweiList = CommonService.AddSelectedFaelleToBindingList(nonFaelleList, CommonService.GetPatientsWithNO(primaerfaelleGesamtList));
+            var onnFaelle = CommonService.AddSelectedFaelleToBindingList(onnFaelleList, CommonService.GetPatientsWithONN(primaerfaelleGesamtList));
+            var onvFaelle = CommonService.AddSelectedFaelleToBindingList(onvFaelleList, CommonService.GetPatientsWithONV(primaerfaelleGesamtList));
+            var noFaelle = CommonService.AddSelectedFaelleToBindingList(nonFaelleList, CommonService.GetPatientsWithNO(primaerfaelleGesamtList));
 
             // The three case groups are written side by side from row 10, in columns 2 to 3, 5 to
             // 6 and 8 to 9, each with its own row counter.
             var row = 10;
 
-            foreach (var aPatient in nplusMnatZwoList)
+            foreach (var aPatient in onnFaelle)
             {
                 SetBlackBorderForRange(worksheet, row, 2, row, 3);
                 SetBlackBorderForCell(worksheet, row, 2);
@@ -521,7 +521,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             row = 10;
 
-            foreach (var aPatient in onvmnatZweiList)
+            foreach (var aPatient in onvFaelle)
             {
                 SetBlackBorderForRange(worksheet, row, 5, row, 6);
                 SetBlackBorderForCell(worksheet, row, 5);
@@ -535,7 +535,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             row = 10;
 
-            foreach (var aPatient in nonmnatZweiList)
+            foreach (var aPatient in noFaelle)
             {
                 SetBlackBorderForRange(worksheet, row, 8, row, 9);
                 SetBlackBorderForCell(worksheet, row, 8);
@@ -652,7 +652,7 @@ namespace OncoBoxBrust.BusinessLogic
             // Cases in the denominator but not the numerator, matched on Fallnummer alone; with
             // denominator cases A, B, C and numerator cases B, C this list holds only A, and it
             // goes into columns 8 and 9.
-            var faelleInNennerList = nennerFaelle.ExceptCustom(zaehlerFaelle, a => a.Fallnummer, b => b.Fallnummer).ToList();
+            var faelleNichtImZaehlerList = nennerFaelle.ExceptCustom(zaehlerFaelle, a => a.Fallnummer, b => b.Fallnummer).ToList();
 
             FillCommonHeader(package, sheetName);
 
@@ -688,7 +688,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             row = 10;
 
-            foreach (var aPatient in faelleInNennerList)
+            foreach (var aPatient in faelleNichtImZaehlerList)
             {
                 SetBlackBorderForRange(worksheet, row, 8, row, 9);
                 SetBlackBorderForCell(worksheet, row, 8);
@@ -899,9 +899,9 @@ namespace OncoBoxBrust.BusinessLogic
             var onvFaelleList = new BindingList<PatientIDFallnummerModel>();
             var nonFaelleList = new BindingList<PatientIDFallnummerModel>();
 
-            var nplusMnatZwoList = CommonService.AddSelectedFaelleToBindingList(onnFaelleList, CommonService.GetPatientsWithONN(faelleList)).ToList();
-            var onvmnatZweiList = CommonService.AddSelectedFaelleToBindingList(onvFaelleList, CommonService.GetPatientsWithONV(faelleList)).ToList();
-            var nonmnatZweiList = CommonService.AddSelectedFaelleToBindingList(nonFaelleList, CommonService.GetPatientsWithNO(faelleList)).ToList();
+            var onnFaelle = CommonService.AddSelectedFaelleToBindingList(onnFaelleList, CommonService.GetPatientsWithONN(faelleList)).ToList();
+            var onvFaelle = CommonService.AddSelectedFaelleToBindingList(onvFaelleList, CommonService.GetPatientsWithONV(faelleList)).ToList();
+            var noFaelle = CommonService.AddSelectedFaelleToBindingList(nonFaelleList, CommonService.GetPatientsWithNO(faelleList)).ToList();
 
             // The header is written after the lists are built but before any rows, and it touches
             // only rows 1 to 6, so it never overlaps the data starting at row 10.
@@ -912,7 +912,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             var row = 10;
 
-            foreach (var aPatient in nplusMnatZwoList)
+            foreach (var aPatient in onnFaelle)
             {
                 SetBlackBorderForRange(worksheet, row, 2, row, 3);
                 SetBlackBorderForCell(worksheet, row, 2);
@@ -928,7 +928,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             // For this group the border is drawn over columns 5 to 6 and again over 6 to 7, so
             // column 7 also gets a box even though no value is written there.
-            foreach (var aPatient in onvmnatZweiList)
+            foreach (var aPatient in onvFaelle)
             {
                 SetBlackBorderForRange(worksheet, row, 5, row, 6);
                 SetBlackBorder(worksheet, row, 6, row, 7);
@@ -946,7 +946,7 @@ namespace OncoBoxBrust.BusinessLogic
             // The third group starts in column 9 here, one column further right than in
             // FillPrimaerfaelle, so the per-year template layout differs from the "Primärfälle"
             // sheet.
-            foreach (var aPatient in nonmnatZweiList)
+            foreach (var aPatient in noFaelle)
             {
                 SetBlackBorderForRange(worksheet, row, 9, row, 10);
                 SetBlackBorderForCell(worksheet, row, 9);

@@ -333,11 +333,11 @@ namespace OncoBoxBrust.BusinessLogic
         {
           if (f.GetFollowUpRows().Count() > 0)
           {
-            var fupsCountCounter = f.GetFollowUpRows().Count();
-            var fupsCount = f.GetFollowUpRows().Where(fup => !IsGueltigeFollowUpFuerKM(fup)).Count();
-            if (fupsCount > 0 )
+            var followUpCount = f.GetFollowUpRows().Count();
+            var invalidFollowUpCount = f.GetFollowUpRows().Where(fup => !IsGueltigeFollowUpFuerKM(fup)).Count();
+            if (invalidFollowUpCount > 0 )
             {
-              if (fupsCount == fupsCountCounter)
+              if (invalidFollowUpCount == followUpCount)
                 resList.Add(f);
             }
           }
@@ -525,12 +525,12 @@ namespace OncoBoxBrust.BusinessLogic
 
                 if (ereignissFoundCounter == allFollowUps.Count)
                 {
-                  var resLastValidFollowUp = fu.FallRow.Sterbedatum;
+                  var sterbedatum = fu.FallRow.Sterbedatum;
 
-                  TimeSpan tageSinceDifferenzMonate2 = resLastValidFollowUp.Subtract(startZeitpunktDatum);
+                  TimeSpan tageSinceDifferenzMonate2 = sterbedatum.Subtract(startZeitpunktDatum);
                   TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate2.Duration().TotalDays);
                   ZenzierungOderEreignis = 1;
-                  KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catC), TageBisZensierungOderEreignis, ZenzierungOderEreignis, resLastValidFollowUp));
+                  KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catC), TageBisZensierungOderEreignis, ZenzierungOderEreignis, sterbedatum));
                   WasFallCategorized = true;
                 }
               });
@@ -647,12 +647,12 @@ namespace OncoBoxBrust.BusinessLogic
 
               if (ConditionB)
               {
-                var resLastValidFollowUp = fu.FallRow.Sterbedatum;
+                var sterbedatum = fu.FallRow.Sterbedatum;
 
-                TimeSpan tageSinceDifferenzMonate2 = resLastValidFollowUp.Subtract(startZeitpunktDatum);
+                TimeSpan tageSinceDifferenzMonate2 = sterbedatum.Subtract(startZeitpunktDatum);
                 TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate2.Duration().TotalDays);
                 ZenzierungOderEreignis = 1;
-                KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catB), TageBisZensierungOderEreignis, ZenzierungOderEreignis, resLastValidFollowUp));
+                KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catB), TageBisZensierungOderEreignis, ZenzierungOderEreignis, sterbedatum));
                 WasFallCategorized = true;
 
               }
@@ -694,9 +694,9 @@ namespace OncoBoxBrust.BusinessLogic
     /// <summary>
     /// Product-limit estimate over the sorted list, one step per entry. atRisk is the number of
     /// entries from this position to the end, so ties at the same day are still stepped one entry
-    /// at a time. newPos is this step's survival factor in percent, and firstpos is the cumulative
-    /// survival. Example with days 10 (event), 20 (censored), 30 (event): at 10 the factor is 2/3 →
-    /// 66.67; at 20 it is 100 → 66.67; at 30, with atRisk 1 and an event, the value is carried over
+    /// at a time. stepSurvivalPercent is this step's survival factor in percent, and
+    /// cumulativeSurvival is the cumulative survival. Example with days 10 (event), 20
+    /// (censored), 30 (event): at 10 the factor is 2/3 → 66.67; at 20 it is 100 → 66.67; at 30, with atRisk 1 and an event, the value is carried over
     /// as 66.67.
     /// </summary>
     public List<KMValues> ComputeKaplanMeierList(List<KMZeitAndStatus> kaplanMeierZeitAndStatusList)
@@ -706,8 +706,8 @@ namespace OncoBoxBrust.BusinessLogic
       int startNumberOrderedTime = 1;
 
       // Sentinel values that are overwritten on the first entry, before they are ever read.
-      double firstpos = -1000.0f;
-      double secondspos = -1000.0f;
+      double cumulativeSurvival = -1000.0f;
+      double previousCumulativeSurvival = -1000.0f;
 
       foreach (var fall in kaplanMeierZeitAndStatusList)
       {
@@ -719,11 +719,11 @@ namespace OncoBoxBrust.BusinessLogic
 
         double atRiskMinusEvent = (atRisk - Event);
 
-        double newPos = (atRiskMinusEvent / atRisk) * 100; 
+        double stepSurvivalPercent = (atRiskMinusEvent / atRisk) * 100; 
 
         if (startNumberOrderedTime == 1)
         {
-          firstpos = newPos;
+          cumulativeSurvival = stepSurvivalPercent;
         }
 
         else
@@ -733,15 +733,15 @@ namespace OncoBoxBrust.BusinessLogic
           // the end.
           if (atRisk > 1 || (atRisk == 1 && Event != 1))
           {
-            firstpos = (secondspos * newPos) / 100;
+            cumulativeSurvival = (previousCumulativeSurvival * stepSurvivalPercent) / 100;
           }
           else if (atRisk == 1 && Event == 1)
           {
-            firstpos = secondspos;
+            cumulativeSurvival = previousCumulativeSurvival;
           }
         }
 
-        var item = new KMValues(fall.FallRow, fall.TageBisLetztesFollowUp, fall.PatID, fall.Fallnummer, fall.Categorie, startNumberOrderedTime, Time, Event, atRisk, newPos, firstpos);
+        var item = new KMValues(fall.FallRow, fall.TageBisLetztesFollowUp, fall.PatID, fall.Fallnummer, fall.Categorie, startNumberOrderedTime, Time, Event, atRisk, stepSurvivalPercent, cumulativeSurvival);
 
 
         resList.Add(item);
@@ -749,7 +749,7 @@ namespace OncoBoxBrust.BusinessLogic
         startNumberOrderedTime++;
 
         // Carries the cumulative value into the next step.
-        secondspos = firstpos;
+        previousCumulativeSurvival = cumulativeSurvival;
       }
 
       return resList;

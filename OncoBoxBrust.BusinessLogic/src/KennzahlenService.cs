@@ -695,8 +695,8 @@ namespace OncoBoxBrust.BusinessLogic
             bool res = false;
             if (CommonService.IsONV(f))
             {
-                List<string> pT_Ueberlist = new List<string> { "TIS", "TIS(DCIS)" };
-                if (f.OPArt == "BET" && pT_Ueberlist.Contains(f.praeT))
+                List<string> praeTUeberlist = new List<string> { "TIS", "TIS(DCIS)" };
+                if (f.OPArt == "BET" && praeTUeberlist.Contains(f.praeT))
                     res = true;
             }
             else if (CommonService.IsONN(f))

@@ -15,12 +15,12 @@ namespace OncoBoxBrust.BusinessLogic
         public BindingList<MatrixModel> GetMatrixDataSource()
         {
             BindingList<MatrixModel> bindingList = new BindingList<MatrixModel>();
-            int vorKennzahlenjahr = ApplicationDataDTO.FilterEQSelectionDTO.SelectedKennzahlenJahrVon.Year;
+            int startYear = ApplicationDataDTO.FilterEQSelectionDTO.SelectedKennzahlenJahrVon.Year;
             int aEndYear = ApplicationDataDTO.FilterEQSelectionDTO.SelectedKennzahlenJahrBis.Year;
 
             List<decimal> followUPsList = new List<decimal>();
 
-            for (int aYear = vorKennzahlenjahr; aYear <= aEndYear; aYear++)
+            for (int aYear = startYear; aYear <= aEndYear; aYear++)
             {
                 // This predicate captures the loop variable aYear. C# gives each for-iteration its
                 // own copy only for foreach, so the lambda must be used inside this iteration, as

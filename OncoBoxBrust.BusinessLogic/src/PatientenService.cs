@@ -127,10 +127,9 @@ namespace OncoBoxBrust.BusinessLogic
                 ConstantsKB.KennzahlCategory.BeschranktAufPrimaerfaelle);
 
             // Categories are matched by their description strings, the same form stored in
-            // KennzahlCategory. Despite its name, this list holds rows of whichever category was
-            // requested.
-            List<KennzahlenbogenModel> nichtBeschranktAufPrimaerfaelle = list.Where(r => r.KennzahlCategory == aKennzahlCategory.ToDescription()).ToList();
-            BindingList<KennzahlenbogenModel> res = new BindingList<KennzahlenbogenModel>(nichtBeschranktAufPrimaerfaelle);
+            // KennzahlCategory.
+            List<KennzahlenbogenModel> rowsOfCategory = list.Where(r => r.KennzahlCategory == aKennzahlCategory.ToDescription()).ToList();
+            BindingList<KennzahlenbogenModel> res = new BindingList<KennzahlenbogenModel>(rowsOfCategory);
             
             return res;
         }

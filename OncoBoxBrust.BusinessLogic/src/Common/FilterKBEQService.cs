@@ -132,13 +132,13 @@ namespace OncoBoxBrust.BusinessLogic.Common
             else if (!aFilterSelection.isKrebsvorerkrankungJachecked && aFilterSelection.isKrebsvorerkrankungNeinchecked)
                 filterList.Add(matchKrebsvorerkrankungenNein);
             // One-sided disease matches Synchron "N" or empty; two-sided matches "J".
-            Func<FallRow, bool> matchIsSynchron = f => f.PatientRow.Synchron == "N" || f.PatientRow.Synchron == String.Empty;
-            Func<FallRow, bool> matchIsNonSynchron = f => f.PatientRow.Synchron == "J";
+            Func<FallRow, bool> matchEinseitig = f => f.PatientRow.Synchron == "N" || f.PatientRow.Synchron == String.Empty;
+            Func<FallRow, bool> matchBeidseitig = f => f.PatientRow.Synchron == "J";
 
             if (aFilterSelection.isLokalisationEinseitigchecked && !aFilterSelection.isLokalisationBeidseitigchecked)
-                filterList.Add(matchIsSynchron);
+                filterList.Add(matchEinseitig);
             else if (!aFilterSelection.isLokalisationEinseitigchecked && aFilterSelection.isLokalisationBeidseitigchecked)
-                filterList.Add(matchIsNonSynchron);
+                filterList.Add(matchBeidseitig);
             return filterList;
         }
         /// <summary>

@@ -17,15 +17,15 @@ namespace OncoBoxBrust.BusinessLogic.Common
         /// </summary>
         public List<FallRow> GetPatientsBasedOnFilter(List<FallRow> faelleList, FilterKBSelectionDTO currentFilterSelection)
         {
-            var VM = new List<FallRow>();
+            var filteredFaelle = new List<FallRow>();
 
-            VM = ComputePatientsBasedOnANDFilter(faelleList, currentFilterSelection);
+            filteredFaelle = ComputePatientsBasedOnANDFilter(faelleList, currentFilterSelection);
 
             // The OR step replaces the list through the reference, so it must run on the AND
             // result and not on the full input.
-            ComputePatientsBasedOnORFilter(currentFilterSelection, ref VM);
+            ComputePatientsBasedOnORFilter(currentFilterSelection, ref filteredFaelle);
 
-            return VM;
+            return filteredFaelle;
         }
 
         #endregion

@@ -95,19 +95,19 @@ namespace OncoBoxBrust.BusinessLogic.XML
             return stream;
         }
 
-        private static void OpenGeneratedFileLocation(string newExcelFilename)
+        private static void OpenGeneratedFileLocation(string xmlFileName)
         {
             try
             {
                 // Only report success and open the folder when the save actually produced the
                 // file.
-                if (File.Exists(newExcelFilename))
+                if (File.Exists(xmlFileName))
                 {
-                    XtraMessageBox.Show("Der Export wurde erfolgreich abgeschlossen. Die Datei befindet sich unter folgendem Pfad: " + newExcelFilename, "Fertig!");
+                    XtraMessageBox.Show("Der Export wurde erfolgreich abgeschlossen. Die Datei befindet sich unter folgendem Pfad: " + xmlFileName, "Fertig!");
 
                     // The quotes keep paths with spaces together. /select opens the folder with
                     // the file highlighted.
-                    System.Diagnostics.Process.Start("explorer.exe", "/select,\"" + newExcelFilename + "\"");
+                    System.Diagnostics.Process.Start("explorer.exe", "/select,\"" + xmlFileName + "\"");
                 }
             }
             catch (Exception e)
