@@ -192,7 +192,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             worksheet.Cells[2, 1].Value = GetAnlageKennzahlenJahrAuditJahrText();
 
-            var col = 15;
+            var col = O_COL;
 
             worksheet.Cells[9, col].Value = kennzahl.Kennzahl01Zaehler.Count;
             worksheet.Cells[12, col].Value = kennzahl.Kennzahl02Zaehler.Count;
@@ -233,7 +233,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             worksheet.Cells[2, 1].Value = GetAnlageKennzahlenJahrAuditJahrText();
 
-            var col = 15;
+            var col = O_COL;
 
             worksheet.Cells[9, col].Value = kennzahl.Kennzahl01Zaehler.Count;
             worksheet.Cells[12, col].Value = kennzahl.Kennzahl02Zaehler.Count;

@@ -452,7 +452,7 @@ namespace OncoBoxBrust.BusinessLogic
                     var lastValidFollowup1 = fu.DatumFollowUp;
                     TimeSpan tageSinceDifferenzMonate1 = lastValidFollowup1.Subtract(startZeitpunktDatum);
                     TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate1.Duration().TotalDays);
-                    ZenzierungOderEreignis = 1;
+                    ZenzierungOderEreignis = ConstantsKM.Ereignis;
                     KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catA), TageBisZensierungOderEreignis, ZenzierungOderEreignis, lastValidFollowup1));
                     WasFallCategorized = true;
                     firstFound = true;
@@ -494,7 +494,7 @@ namespace OncoBoxBrust.BusinessLogic
                   {
                     TimeSpan tageSinceDifferenzMonate2 = resLastValidFollowUp.Subtract(startZeitpunktDatum);
                     TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate2.Duration().TotalDays);
-                    ZenzierungOderEreignis = 0;
+                    ZenzierungOderEreignis = ConstantsKM.Zensiert;
                     KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catB), TageBisZensierungOderEreignis, ZenzierungOderEreignis, resLastValidFollowUp));
                     WasFallCategorized = true;
                   }
@@ -529,7 +529,7 @@ namespace OncoBoxBrust.BusinessLogic
 
                   TimeSpan tageSinceDifferenzMonate2 = sterbedatum.Subtract(startZeitpunktDatum);
                   TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate2.Duration().TotalDays);
-                  ZenzierungOderEreignis = 1;
+                  ZenzierungOderEreignis = ConstantsKM.Ereignis;
                   KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catC), TageBisZensierungOderEreignis, ZenzierungOderEreignis, sterbedatum));
                   WasFallCategorized = true;
                 }
@@ -628,7 +628,7 @@ namespace OncoBoxBrust.BusinessLogic
                   {
                     TimeSpan tageSinceDifferenzMonate1 = resLastValidFollowUp.Subtract(startZeitpunktDatum);
                     TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate1.Duration().TotalDays);
-                    ZenzierungOderEreignis = 0;
+                    ZenzierungOderEreignis = ConstantsKM.Zensiert;
                     KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catA), TageBisZensierungOderEreignis, ZenzierungOderEreignis, resLastValidFollowUp));
                     WasFallCategorized = true;
                   }
@@ -651,7 +651,7 @@ namespace OncoBoxBrust.BusinessLogic
 
                 TimeSpan tageSinceDifferenzMonate2 = sterbedatum.Subtract(startZeitpunktDatum);
                 TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate2.Duration().TotalDays);
-                ZenzierungOderEreignis = 1;
+                ZenzierungOderEreignis = ConstantsKM.Ereignis;
                 KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catB), TageBisZensierungOderEreignis, ZenzierungOderEreignis, sterbedatum));
                 WasFallCategorized = true;
 
@@ -731,11 +731,11 @@ namespace OncoBoxBrust.BusinessLogic
           // When the final entry is an event with one case at risk, the previous value is kept
           // instead of multiplying by a factor of 0. The curve therefore does not drop to zero at
           // the end.
-          if (atRisk > 1 || (atRisk == 1 && Event != 1))
+          if (atRisk > 1 || (atRisk == 1 && Event != ConstantsKM.Ereignis))
           {
             cumulativeSurvival = (previousCumulativeSurvival * stepSurvivalPercent) / 100;
           }
-          else if (atRisk == 1 && Event == 1)
+          else if (atRisk == 1 && Event == ConstantsKM.Ereignis)
           {
             cumulativeSurvival = previousCumulativeSurvival;
           }
@@ -768,7 +768,7 @@ namespace OncoBoxBrust.BusinessLogic
     {
       var resDict = new Dictionary<int, int>();
 
-      double oneMonthInDays = 30.4368;
+      double oneMonthInDays = ConstantsKM.oneMonthInDays;
 
       var m0 = kaplanMeierValueList.FindAll(f => f.TageBisZensierungOderErignis < oneMonthInDays).Count();
       var m1 = kaplanMeierValueList.FindAll(f => f.TageBisZensierungOderErignis < 2 * oneMonthInDays).Count();
