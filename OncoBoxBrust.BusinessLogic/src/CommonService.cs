@@ -299,9 +299,7 @@ namespace OncoBoxBrust.BusinessLogic
             {
                 PatientIDFallnummerModel pidf = new PatientIDFallnummerModel();
                 pidf.PatientID = pat.PatientRow.PatientID;
-                // FallNummer is compared as a string elsewhere, so ToString keeps the same text
-                // used for the later lookup by number.
-                pidf.Fallnummer = pat.FallNummer.ToString();
+                pidf.Fallnummer = pat.FallNummer;
                 bindingList.Add(pidf);
             }
             return bindingList;

@@ -125,7 +125,6 @@ namespace OncoBoxBrust.BusinessLogic
 
         private static void AddRelevanteFollowUpsToFollowUpListe(List<decimal> followUPsList, int aYear, int aEndYear, decimal FollowUpQuote)
         {
-            int newendYear = aEndYear;
             // A certification date of DateTime.MinValue means no first certification, so no year
             // is added and the average stays 0.00%.
             if (aYear > ApplicationDataDTO.GeneralInformation.DatumErstzertifizierung.Year && ApplicationDataDTO.GeneralInformation.DatumErstzertifizierung != DateTime.MinValue)
@@ -133,9 +132,9 @@ namespace OncoBoxBrust.BusinessLogic
                 // Only the three years at end-4, end-3 and end-2 after the first-certification
                 // year feed the average. With an end year of 2020 these are 2016, 2017 and 2018.
                 // Years end-1 and end never reach this method, because the caller skips them.
-                if (aYear == (newendYear - 4) ||
-                    aYear == (newendYear - 3) ||
-                    aYear == (newendYear - 2)
+                if (aYear == (aEndYear - 4) ||
+                    aYear == (aEndYear - 3) ||
+                    aYear == (aEndYear - 2)
                     )
                     followUPsList.Add(FollowUpQuote);
             }
