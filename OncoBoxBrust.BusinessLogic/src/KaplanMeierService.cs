@@ -696,8 +696,8 @@ namespace OncoBoxBrust.BusinessLogic
     /// entries from this position to the end, so ties at the same day are still stepped one entry
     /// at a time. stepSurvivalPercent is this step's survival factor in percent, and
     /// cumulativeSurvival is the cumulative survival. Example with days 10 (event), 20
-    /// (censored), 30 (event): at 10 the factor is 2/3 → 66.67; at 20 it is 100 → 66.67; at 30, with atRisk 1 and an event, the value is carried over
-    /// as 66.67.
+    /// (censored), 30 (event): at 10 the factor is 2/3 → 66.67; at 20 it is 100 → 66.67; at 30,
+    /// with atRisk 1 and an event, the value is carried over as 66.67.
     /// </summary>
     public List<KMValues> ComputeKaplanMeierList(List<KMZeitAndStatus> kaplanMeierZeitAndStatusList)
     {

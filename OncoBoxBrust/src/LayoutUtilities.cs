@@ -415,9 +415,9 @@ namespace OncoBoxBrust
                 if (e.Column.FieldName == PropertyUtils.GetPropertyName<MatrixModel>(r => r.FollowUpQuote))
                 {
                     // R rows whose first-diagnosis year is 2 to 4 years before aEndYear get a red
-                    // border. With aEndYear 2023 these are 2019, 2020 and
-                    // 2021. The last row is always framed, whatever its type. Other cells leave
-                    // Handled false and keep default drawing.
+                    // border. With aEndYear 2023 these are 2019, 2020 and 2021. The last row is
+                    // always framed, whatever its type. Other cells leave Handled false and keep
+                    // default drawing.
                     if ((rowType == "R" && (jahrDerErstdiagnose == (aEndYear-4) || jahrDerErstdiagnose == (aEndYear-3) ||
                          jahrDerErstdiagnose == (aEndYear-2) ))
                         || e.RowHandle == theLastRow)
