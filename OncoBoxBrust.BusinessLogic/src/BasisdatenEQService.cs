@@ -645,7 +645,7 @@ namespace OncoBoxBrust.BusinessLogic
                 // Keys are the localized row labels. The lookup only matches if the selectedRow
                 // text equals the resource string exactly, so any indentation prefix shown in the
                 // grid must not be part of the passed text.
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleTis) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjTis) },
@@ -657,14 +657,14 @@ namespace OncoBoxBrust.BusinessLogic
 
                 // Calling the selected function adds that cell's cases to listOfPatientswithFalls.
                 // The returned list is ignored, because the closure fills the same list instance.
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.T1))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleT1) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjT1) },
@@ -674,14 +674,14 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleT1) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.T2))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleT2) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjT2) },
@@ -691,14 +691,14 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleT2) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.T3))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleT3) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjT3) },
@@ -708,14 +708,14 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleT3) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.T4))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleT4) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjT4) },
@@ -725,14 +725,14 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleT4) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.Nplus))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleNplus) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjNplus) },
@@ -742,14 +742,14 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleNplus) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.M1))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleM1) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjM1) },
@@ -759,14 +759,14 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleM1) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.NichtZuzuordnen))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleNichtZuzuordnen) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjNichtZuzuordnen) },
@@ -776,14 +776,14 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleNichtZuzuordnen) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.Gesamt))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleGesamt) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjGesamt) },
@@ -793,14 +793,14 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleGesamt) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenUpperModel>(r => r.Auffaelligkeiten))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Primaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleAuffaelligkeiten) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_davonPrimaerfaelleNeoadjuvanter, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.PrimaerfaelleMitNeoadjAuffaelligkeiten) },
@@ -810,23 +810,23 @@ namespace OncoBoxBrust.BusinessLogic
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_NeoadjuvantVorbehandeltePrimaerfaelle, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.NeoadjuvantefaelleAuffaelligkeiten) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else
                 if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenBottomModel>(r => r.PrimaerfaelleGesamt))
             {
                 // The unlabeled bottom row is looked up through the row_EmptyRow resource.
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDFallnummerModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Einseitig, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.EinseitigPrimaerfaelleGesamt) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Beidseitig, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.BeidseitigPrimaerfaelleGesamt) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_EmptyRow, () => CommonService.AddSelectedFaelleToBindingList(listOfPatientswithFalls, ApplicationDataDTO.BasisdatenEQFilteredDTO.GesamtPrimaerfaelleGesamt) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
 
             return listOfPatientswithFalls;
@@ -846,28 +846,28 @@ namespace OncoBoxBrust.BusinessLogic
                 // The PatientID duplicate removal here matches the count in
                 // GetBasisdatenBottomPartDataSource, so the list length equals the number shown in
                 // the cell.
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Einseitig, () => CommonService.AddOnlyPatientIDToBindingList(listOfPatientID, ApplicationDataDTO.BasisdatenEQFilteredDTO.EinseitigFrauen.DistinctBy(x => x.PatientRow.PatientID).ToList()) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Beidseitig, () => CommonService.AddOnlyPatientIDToBindingList(listOfPatientID, ApplicationDataDTO.BasisdatenEQFilteredDTO.BeidseitigFrauen.DistinctBy(x => x.PatientRow.PatientID).ToList()) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Gesamt, () => CommonService.AddOnlyPatientIDToBindingList(listOfPatientID, ApplicationDataDTO.BasisdatenEQFilteredDTO.GesamtFrauen.DistinctBy(x => x.PatientRow.PatientID).ToList()) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
             else if (selectedColumnName == PropertyUtils.GetPropertyName<
                 BasisdatenBottomModel>(r => r.Maenner))
             {
-                var tmpselectedRowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDModel>>>()
+                var rowsAndFunctionsDictionary = new Dictionary<string, Func<BindingList<PatientIDModel>>>()
                 {
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Einseitig, () => CommonService.AddOnlyPatientIDToBindingList(listOfPatientID, ApplicationDataDTO.BasisdatenEQFilteredDTO.EinseitigMaenner.DistinctBy(x => x.PatientRow.PatientID).ToList()) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Beidseitig, () => CommonService.AddOnlyPatientIDToBindingList(listOfPatientID, ApplicationDataDTO.BasisdatenEQFilteredDTO.BeidseitigMaenner.DistinctBy(x => x.PatientRow.PatientID).ToList()) },
                     {MyResources.KBFallubersichtForm.KBFallubersichtResource.row_Gesamt, () => CommonService.AddOnlyPatientIDToBindingList(listOfPatientID, ApplicationDataDTO.BasisdatenEQFilteredDTO.GesamtMaenner.DistinctBy(x => x.PatientRow.PatientID).ToList()) }
                 };
 
-                if (tmpselectedRowsAndFunctionsDictionary.ContainsKey(selectedRow))
-                    tmpselectedRowsAndFunctionsDictionary[selectedRow]();
+                if (rowsAndFunctionsDictionary.ContainsKey(selectedRow))
+                    rowsAndFunctionsDictionary[selectedRow]();
             }
 
             return listOfPatientID;

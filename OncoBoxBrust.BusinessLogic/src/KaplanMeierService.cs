@@ -430,8 +430,8 @@ namespace OncoBoxBrust.BusinessLogic
             {
               // Duration() makes the difference absolute. A follow-up dated before the diagnosis
               // still gives a positive day count, e.g. 10 days before gives 10.
-              TimeSpan tageSinceDifferenzMonate = lastFollowUp.DatumFollowUp.Subtract(startZeitpunktDatum);
-              TageBisLetztesFollowUp = RTUtils.CInt32Err(tageSinceDifferenzMonate.Duration().TotalDays);
+              TimeSpan zeitSeitStartzeitpunkt = lastFollowUp.DatumFollowUp.Subtract(startZeitpunktDatum);
+              TageBisLetztesFollowUp = RTUtils.CInt32Err(zeitSeitStartzeitpunkt.Duration().TotalDays);
             }
 
             if (!WasFallCategorized)
@@ -449,11 +449,11 @@ namespace OncoBoxBrust.BusinessLogic
                     (fu.TumorstatusLokal == "R" || fu.LymphknotenRezidiv == "R" || fu.Fernmetastasen == "R" || fu.Zweittumor == "J");
                   if (ConditionA)
                   {
-                    var lastValidFollowup1 = fu.DatumFollowUp;
-                    TimeSpan tageSinceDifferenzMonate1 = lastValidFollowup1.Subtract(startZeitpunktDatum);
-                    TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate1.Duration().TotalDays);
+                    var datumFollowUpMitEreignis = fu.DatumFollowUp;
+                    TimeSpan zeitSeitStartzeitpunkt = datumFollowUpMitEreignis.Subtract(startZeitpunktDatum);
+                    TageBisZensierungOderEreignis = RTUtils.CInt32Err(zeitSeitStartzeitpunkt.Duration().TotalDays);
                     ZenzierungOderEreignis = ConstantsKM.Ereignis;
-                    KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catA), TageBisZensierungOderEreignis, ZenzierungOderEreignis, lastValidFollowup1));
+                    KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catA), TageBisZensierungOderEreignis, ZenzierungOderEreignis, datumFollowUpMitEreignis));
                     WasFallCategorized = true;
                     firstFound = true;
                   }
@@ -464,7 +464,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             if (!WasFallCategorized)
             {
-              int ereignissFoundCounter = 0;
+              int followUpsMeetingConditionCounter = 0;
 
               allFollowUps.ForEach(fu =>
               {
@@ -477,14 +477,14 @@ namespace OncoBoxBrust.BusinessLogic
 
                 if (ConditionB)
                 {
-                  ereignissFoundCounter++;
+                  followUpsMeetingConditionCounter++;
                 }
 
                 // The counter can reach the follow-up count only on the last row, and only when
                 // every row met condition B. So category B means every follow-up showed the
                 // patient alive and tumour-free with no death date. The case is censored at the
                 // date of the last valid follow-up.
-                if (ereignissFoundCounter == allFollowUps.Count)
+                if (followUpsMeetingConditionCounter == allFollowUps.Count)
                 {
                   var resLastValidFollowUp = allFollowUps
                         .Where(fup => IsGueltigeFollowUpFuerKM(fup))
@@ -492,8 +492,8 @@ namespace OncoBoxBrust.BusinessLogic
 
                   if (!Utils.IsDateMinValue(resLastValidFollowUp))
                   {
-                    TimeSpan tageSinceDifferenzMonate2 = resLastValidFollowUp.Subtract(startZeitpunktDatum);
-                    TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate2.Duration().TotalDays);
+                    TimeSpan zeitSeitStartzeitpunkt = resLastValidFollowUp.Subtract(startZeitpunktDatum);
+                    TageBisZensierungOderEreignis = RTUtils.CInt32Err(zeitSeitStartzeitpunkt.Duration().TotalDays);
                     ZenzierungOderEreignis = ConstantsKM.Zensiert;
                     KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catB), TageBisZensierungOderEreignis, ZenzierungOderEreignis, resLastValidFollowUp));
                     WasFallCategorized = true;
@@ -504,7 +504,7 @@ namespace OncoBoxBrust.BusinessLogic
 
             if (!WasFallCategorized)
             {
-              int ereignissFoundCounter = 0;
+              int followUpsMeetingConditionCounter = 0;
 
               allFollowUps.ForEach(fu =>
               {
@@ -520,15 +520,15 @@ namespace OncoBoxBrust.BusinessLogic
 
                 if (ConditionC)
                 {
-                  ereignissFoundCounter++;
+                  followUpsMeetingConditionCounter++;
                 }
 
-                if (ereignissFoundCounter == allFollowUps.Count)
+                if (followUpsMeetingConditionCounter == allFollowUps.Count)
                 {
                   var sterbedatum = fu.FallRow.Sterbedatum;
 
-                  TimeSpan tageSinceDifferenzMonate2 = sterbedatum.Subtract(startZeitpunktDatum);
-                  TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate2.Duration().TotalDays);
+                  TimeSpan zeitSeitStartzeitpunkt = sterbedatum.Subtract(startZeitpunktDatum);
+                  TageBisZensierungOderEreignis = RTUtils.CInt32Err(zeitSeitStartzeitpunkt.Duration().TotalDays);
                   ZenzierungOderEreignis = ConstantsKM.Ereignis;
                   KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catC), TageBisZensierungOderEreignis, ZenzierungOderEreignis, sterbedatum));
                   WasFallCategorized = true;
@@ -602,32 +602,32 @@ namespace OncoBoxBrust.BusinessLogic
             int TageBisLetztesFollowUp = -1;
             if (lastFollowUp != null)
             {
-              TimeSpan tageSinceDifferenzMonate = lastFollowUp.DatumFollowUp.Subtract(startZeitpunktDatum);
-              TageBisLetztesFollowUp = RTUtils.CInt32Err(tageSinceDifferenzMonate.Duration().TotalDays);
+              TimeSpan zeitSeitStartzeitpunkt = lastFollowUp.DatumFollowUp.Subtract(startZeitpunktDatum);
+              TageBisLetztesFollowUp = RTUtils.CInt32Err(zeitSeitStartzeitpunkt.Duration().TotalDays);
             }
 
 
 
             if (!WasFallCategorized)
             {
-              int ereignissFoundCounter = 0;
+              int followUpsMeetingConditionCounter = 0;
 
               allFollowUps.ForEach(fu =>
               {
                 bool ConditionA = !Utils.IsDateMinValue(fu.DatumFollowUp) && fu.Vitalstatus == "L" && Utils.IsDateMinValue(fu.FallRow.Sterbedatum);
                 if (ConditionA)
                 {
-                  ereignissFoundCounter++;
+                  followUpsMeetingConditionCounter++;
                 }
 
-                if (ereignissFoundCounter == allFollowUps.Count)
+                if (followUpsMeetingConditionCounter == allFollowUps.Count)
                 {
                   var resLastValidFollowUp = lastFollowUp.DatumFollowUp;
 
                   if (!Utils.IsDateMinValue(resLastValidFollowUp))
                   {
-                    TimeSpan tageSinceDifferenzMonate1 = resLastValidFollowUp.Subtract(startZeitpunktDatum);
-                    TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate1.Duration().TotalDays);
+                    TimeSpan zeitSeitStartzeitpunkt = resLastValidFollowUp.Subtract(startZeitpunktDatum);
+                    TageBisZensierungOderEreignis = RTUtils.CInt32Err(zeitSeitStartzeitpunkt.Duration().TotalDays);
                     ZenzierungOderEreignis = ConstantsKM.Zensiert;
                     KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catA), TageBisZensierungOderEreignis, ZenzierungOderEreignis, resLastValidFollowUp));
                     WasFallCategorized = true;
@@ -649,8 +649,8 @@ namespace OncoBoxBrust.BusinessLogic
               {
                 var sterbedatum = fu.FallRow.Sterbedatum;
 
-                TimeSpan tageSinceDifferenzMonate2 = sterbedatum.Subtract(startZeitpunktDatum);
-                TageBisZensierungOderEreignis = RTUtils.CInt32Err(tageSinceDifferenzMonate2.Duration().TotalDays);
+                TimeSpan zeitSeitStartzeitpunkt = sterbedatum.Subtract(startZeitpunktDatum);
+                TageBisZensierungOderEreignis = RTUtils.CInt32Err(zeitSeitStartzeitpunkt.Duration().TotalDays);
                 ZenzierungOderEreignis = ConstantsKM.Ereignis;
                 KMZeitAndStatusList.Add(new KMZeitAndStatus(f, TageBisLetztesFollowUp, f.PatientRow.PatientID, f.FallNummer, EnumUtils.ToDescription(ConstantsKM.Categorie.catB), TageBisZensierungOderEreignis, ZenzierungOderEreignis, sterbedatum));
                 WasFallCategorized = true;
