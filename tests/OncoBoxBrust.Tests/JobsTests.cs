@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -7,6 +8,8 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using OfficeOpenXml;
 using OncoBoxBrust.BusinessLogic;
@@ -171,6 +174,44 @@ namespace OncoBoxBrust.Tests
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cells, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
 
                 Assert.Contains("F1008\tKomplikationen\tX", Clipboard.GetText());
+            }
+        }
+
+        /// <summary>The user double-clicks the counts of a view until one opens its patient list.</summary>
+        [Theory]
+        [InlineData("checkButtonGesamtbetrachtungXML", "gridControlGesamtTabelle")]
+        [InlineData("checkButtonFallubersichtKB", "gridControlFallubersichtKB")]
+        [InlineData("checkButtonFallubersichtMatrix", "gridControlFallubersichtMatrix")]
+        [InlineData("checkButtonMatrixEQ", "gridControlMatrix")]
+        [InlineData("KM", "gridControlKMrausDFS")]
+        public void ADoubleClickedCountOpensItsPatientListWithTheWaitFormClosed(string view, string grid)
+        {
+            using (MainXtraForm main = OpenMain(view))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                bool? waitFormOpen = null;
+                timer.Tick += (s, e) =>
+                {
+                    PatientNamesXtraForm list = Application.OpenForms.OfType<PatientNamesXtraForm>().FirstOrDefault();
+                    if (list != null)
+                    {
+                        waitFormOpen = SplashScreenManager.Default != null;
+                        list.Close();
+                    }
+                };
+                timer.Start();
+                DataGridView cells = WindowsTests.All(WindowsTests.All(main).OfType<GridControl>().Single(g => g.Name == grid)).OfType<DataGridView>().Single();
+                foreach (DataGridViewCell cell in cells.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()))
+                {
+                    Rectangle bounds = cells.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                    if (waitFormOpen != null || bounds.IsEmpty)
+                        continue;
+                    cells.CurrentCell = cell;
+                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cells,
+                        new object[] { new MouseEventArgs(MouseButtons.Left, 2, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0) });
+                }
+
+                Assert.False(waitFormOpen ?? true);
             }
         }
 

@@ -80,9 +80,9 @@ namespace OncoBoxBrust.Forms
                     {
                         StartPosition = FormStartPosition.CenterScreen
                     };
-                    patientNamesXtraForm.ShowDialog();
-                    // ShowDialog blocks, so this runs only after the patient list is closed.
+                    // Closed before ShowDialog, which blocks until the patient list is closed.
                     FormUtilities.CloseWaitFormAndSetDefaultCursor();
+                    patientNamesXtraForm.ShowDialog();
                 }
             }
         }

@@ -179,12 +179,10 @@ namespace OncoBoxBrust.Forms
                     PatientNamesXtraForm frm = new PatientNamesXtraForm(_IPatientNamesDTO);
                     frm.StartPosition = FormStartPosition.CenterScreen;
 
-                    // ShowDialog blocks, so the wait form and wait cursor stay until the patient
-                    // list is closed.
-                    frm.ShowDialog();
-
-
+                    // The wait form and wait cursor close before ShowDialog, which blocks until
+                    // the patient list is closed.
                     FormUtilities.CloseWaitFormAndSetDefaultCursor();
+                    frm.ShowDialog();
                 }
             }
         }

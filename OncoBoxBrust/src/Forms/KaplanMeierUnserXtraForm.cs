@@ -384,10 +384,10 @@ namespace OncoBoxBrust.Forms
                         PatientNamesDTO pNamesDTO = kmServ.GetPatientNamesDTO(rowCellValue, fieldName, DFSorOAS);
                         PatientNamesXtraForm frm = new PatientNamesXtraForm(pNamesDTO);
                         frm.StartPosition = FormStartPosition.CenterScreen;
-                        // ShowDialog blocks until the list is closed, so the wait cursor is reset
-                        // only after that.
-                        frm.ShowDialog();
+                        // The wait cursor is reset before ShowDialog, which blocks until the list
+                        // is closed.
                         FormUtilities.CloseWaitFormAndSetDefaultCursor();
+                        frm.ShowDialog();
                     }
                 }
         }

@@ -149,14 +149,14 @@ namespace OncoBoxBrust.Forms
                     // The year column is a row key, not a count, so it has no patient list.
                     if (columnName != PropertyUtils.GetPropertyName<MatrixModel>(m => m.JahrErstdiagnose))
                     {
-                        // ShowDialog blocks, so the wait form and wait cursor stay until the
-                        // patient dialog is closed.
+                        // The wait form and wait cursor close before ShowDialog, which blocks
+                        // until the patient dialog is closed.
                         FormUtilities.OpenWaitFormAndSetWaitCursor(this);
                         PatientNamesDTO patientNamesDTO = matrixService.GetPatientNamesDTO(jahrWert, columnName);
                         PatientNamesXtraForm patientNamesXtraForm = new PatientNamesXtraForm(patientNamesDTO);
                         patientNamesXtraForm.StartPosition = FormStartPosition.CenterScreen;
-                        patientNamesXtraForm.ShowDialog();
                         FormUtilities.CloseWaitFormAndSetDefaultCursor();
+                        patientNamesXtraForm.ShowDialog();
                     }
                 }
             }

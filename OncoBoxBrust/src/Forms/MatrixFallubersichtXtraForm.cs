@@ -213,11 +213,9 @@ namespace OncoBoxBrust.Forms
                     IPatientNamesDTO iPatientNamesDTO = basisdatenService.GetPatientNamesDTO(rowIDOfGridView, focusedColumn);
                     PatientNamesXtraForm fPatientNames = new PatientNamesXtraForm(iPatientNamesDTO);
                     fPatientNames.StartPosition = FormStartPosition.CenterScreen;
-                    fPatientNames.ShowDialog();
-
-                    // Runs only after the modal list is closed, because ShowDialog blocks until
-                    // then.
+                    // Closed before ShowDialog, which blocks until the modal list is closed.
                     FormUtilities.CloseWaitFormAndSetDefaultCursor();
+                    fPatientNames.ShowDialog();
                 }
             }
         }
