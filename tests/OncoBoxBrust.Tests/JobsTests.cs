@@ -1,6 +1,6 @@
 using System;
-using System.IO;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -204,7 +204,9 @@ namespace OncoBoxBrust.Tests
                 foreach (DataGridViewCell cell in cells.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()))
                 {
                     Rectangle bounds = cells.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
-                    if (waitFormOpen != null || bounds.IsEmpty)
+                    if (waitFormOpen != null)
+                        break;
+                    if (bounds.IsEmpty)
                         continue;
                     cells.CurrentCell = cell;
                     typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cells,
